@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BowlerEventScript : MonoBehaviour {
+
+	public void BowlerTimingEvent (string timing) {
+
+		GameConstants.shotTimings = timing;
+	}
+}

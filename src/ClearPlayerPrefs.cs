@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ClearPlayerPrefs : MonoBehaviour {
+
+    public void ClearPrefs() {
+		PlayerPrefs.DeleteAll();
+    }
+}
