@@ -97,7 +97,6 @@ public class SoundManager : MonoBehaviour {
 			}
 			else
 			{
-				GameConstants.soundStatus = 1;
 				Mute ();
 			}
 		}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class New_Challenge_manager : MonoBehaviour {
+
+	public static bool normalMatchLost, normalMatchWon;
+}

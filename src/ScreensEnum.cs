@@ -1,0 +1,8 @@
+public enum ScreensEnum
+{
+	None,
+	IntroScreen,
+	PermissionPopupScreen,
+	ModeSelectionScreen,
+	PlayerSelectionScreen
+}

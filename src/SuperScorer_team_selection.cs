@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class SuperScorer_team_selection : MonoBehaviour {
+
+	public static SuperScorer_team_selection _inst;
+
+	public GameObject panel_new;
+
+	void Awake () {
+		_inst = this;
+	}
+}

@@ -1,0 +1,77 @@
+// Stand-in for Unity's assets, value types and the components that only keep state here (nothing is drawn
+// or heard): Sprite, AudioClip, Texture, TextAsset, Vector3, Color, AudioSource.
+namespace UnityEngine
+{
+	public class Sprite : Object
+	{
+	}
+
+	public class AudioClip : Object
+	{
+	}
+
+	public class Texture : Object
+	{
+	}
+
+	public class Texture2D : Texture
+	{
+	}
+
+	public class TextAsset : Object
+	{
+		public TextAsset(string text)
+		{
+			this.text = text;
+		}
+
+		public string text { get; private set; }
+	}
+
+	public struct Vector3
+	{
+		public float x, y, z;
+
+		public Vector3(float x, float y, float z = 0f)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+	}
+
+	public struct Color
+	{
+		public float r, g, b, a;
+
+		public Color(float r, float g, float b, float a = 1f)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip { get; set; }
+		public bool loop { get; set; }
+		public float volume { get; set; } = 1f;
+		public bool isPlaying { get; private set; }
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
+		}
+	}
+}

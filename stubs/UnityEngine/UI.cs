@@ -1,0 +1,90 @@
+// Stand-in for Unity's UI components (UnityEngine.UI, UnityEngine.Events): they keep their state (text,
+// sprite, colour, interactable, listeners); play/'s `show` prints what they hold.
+using System.Collections.Generic;
+using UnityEngine.Events;
+
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+
+	public class UnityEvent
+	{
+		readonly List<UnityAction> listeners = new List<UnityAction>();
+
+		public void AddListener(UnityAction call)
+		{
+			listeners.Add(call);
+		}
+
+		public void RemoveListener(UnityAction call)
+		{
+			listeners.Remove(call);
+		}
+
+		public void Invoke()
+		{
+			foreach (UnityAction call in listeners.ToArray())
+			{
+				call();
+			}
+		}
+	}
+}
+
+namespace UnityEngine.UI
+{
+	public class Graphic : MonoBehaviour
+	{
+		public Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
+	}
+
+	public class Text : Graphic
+	{
+		public string text { get; set; } = "";
+	}
+
+	public class Image : Graphic
+	{
+		Sprite current;
+		internal bool spriteSetByGame;
+
+		public Sprite sprite
+		{
+			get { return current; }
+			set
+			{
+				current = value;
+				spriteSetByGame = true;
+			}
+		}
+	}
+
+	public class RawImage : Graphic
+	{
+		public Texture texture { get; set; }
+	}
+
+	public class Selectable : MonoBehaviour
+	{
+		public bool interactable { get; set; } = true;
+
+		public Image image
+		{
+			get { return GetComponent<Image>(); }
+		}
+	}
+
+	public class Button : Selectable
+	{
+		public class ButtonClickedEvent : UnityEvent
+		{
+		}
+
+		public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
+	}
+
+	public class InputField : Selectable
+	{
+		public string text { get; set; } = "";
+	}
+}
