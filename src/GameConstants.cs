@@ -65,7 +65,49 @@ public static class GameConstants
 	public static bool isFeedbackOn;
 	public static bool isShopScreenOn;
 	public static bool isBookieOn;
+	public static int BookieCount;
+	public static bool isBowlingCoachOn;
+	public static bool isBackLeft;
+	public static bool hasMoney;
+	#endregion
+
+	#region Tournament progress
 	public static string currentTournament;
+	public static int currentRound = 1;
+	public static int matchesPlayed;
+	public static bool isFinal;
+	public static bool isSemiQualified;
+	public static bool isKnockedFromSemis;
+	public static bool isKnockedOut;
+	public static bool isNextOpponentRan;
+	public static bool isWin;
+	public static bool istempTournament;
+	public static bool isTeamSelected;
+	public static int loseCount;
+	public static int storedOpponentScore;
+	#endregion
+
+	#region Teams and kit colours
+	static readonly string[] countries = { "India", "Australia", "New Zealand", "South Africa", "Pakistan", "Sri Lanka", "England", "West Indies", "Bangladesh", "Zimbabwe", "Ireland", "U.A.E", "Scotland", "Afghanistan" };
+	static readonly string[] franchiseTeams = { "Bangalore Blasters", "Delhi Fighters", "Chennai Strikers", "Kolkata Wildcats", "Mumbai Champions", "Rajasthan Warriors", "Punjab Lions", "Hyderabad Heroes" };
+
+	public static int MyCountryID;
+	public static int OppCountryID;
+	public static int MyTeamID;
+	public static int OppTeamId;
+
+	public static void setOpponentColor (string teamName)
+	{
+		OppCountryID = System.Array.IndexOf (countries, teamName);
+	}
+
+	public static void setOpponentColor2 (string teamName)
+	{
+		OppTeamId = System.Array.IndexOf (franchiseTeams, teamName);
+	}
+	#endregion
+
+	#region Descriptions
 	public static bool normalDescriptionLoaded;
 	public static bool challengeDescriptionLoaded;
 	#endregion

@@ -4,5 +4,8 @@ public enum ScreensEnum
 	IntroScreen,
 	PermissionPopupScreen,
 	ModeSelectionScreen,
-	PlayerSelectionScreen
+	PlayerSelectionScreen,
+	OpponentSelectionScreen,
+	PreMatchSelectionScreen,
+	BookieScreen
 }

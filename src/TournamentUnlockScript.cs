@@ -27,7 +27,7 @@ public class TournamentUnlockScript : MonoBehaviour
 
     void OnEnable()
     {
-        if (PlayerPrefs.GetInt("Tournament4 Unlocked") == 2)
+        if (PlayerPrefs.GetInt("Tournament4 Unlocked") >= 1)
         {
             tournament4_Locked.SetActive(false);
             tournament4_Btn.interactable = true;
@@ -38,7 +38,7 @@ public class TournamentUnlockScript : MonoBehaviour
             premierKnockout_text.color = new Color(1f, 1f, 1f, 1f);
         }
 
-        if (PlayerPrefs.GetInt("Tournament3 Unlocked") == 2)
+        if (PlayerPrefs.GetInt("Tournament3 Unlocked") >= 1)
         {
             tournament3_Locked.SetActive(false);
             tournament3_Btn.interactable = true;
@@ -49,7 +49,7 @@ public class TournamentUnlockScript : MonoBehaviour
             championsCup_text.color = new Color(1f, 1f, 1f, 1f);
         }
 
-        if (PlayerPrefs.GetInt("Tournament2 Unlocked") == 2)
+        if (PlayerPrefs.GetInt("Tournament2 Unlocked") >= 1)
         {
             tournament2_Locked.SetActive(false);
             tournament2_Btn.interactable = true;

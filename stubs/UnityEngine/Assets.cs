@@ -40,6 +40,16 @@ namespace UnityEngine
 		}
 	}
 
+	public struct Vector4
+	{
+		public float x, y, z, w;
+
+		public static Vector4 one
+		{
+			get { return new Vector4 { x = 1, y = 1, z = 1, w = 1 }; }
+		}
+	}
+
 	public struct Color
 	{
 		public float r, g, b, a;
@@ -50,6 +60,16 @@ namespace UnityEngine
 			this.g = g;
 			this.b = b;
 			this.a = a;
+		}
+
+		public static Color yellow
+		{
+			get { return new Color(1f, 0.92f, 0.016f, 1f); }
+		}
+
+		public static implicit operator Color(Vector4 v)
+		{
+			return new Color(v.x, v.y, v.z, v.w);
 		}
 	}
 

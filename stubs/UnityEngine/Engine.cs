@@ -89,6 +89,12 @@ namespace UnityEngine
 		{
 			return Host.keysDown.Contains(key);
 		}
+
+		/// The host's key presses are taps: down and up in the same frame.
+		public static bool GetKeyUp(KeyCode key)
+		{
+			return Host.keysDown.Contains(key);
+		}
 	}
 
 	public static class SleepTimeout

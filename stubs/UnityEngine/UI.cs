@@ -68,6 +68,11 @@ namespace UnityEngine.UI
 	{
 		public bool interactable { get; set; } = true;
 
+		public bool IsInteractable()
+		{
+			return interactable && enabled;
+		}
+
 		public Image image
 		{
 			get { return GetComponent<Image>(); }
@@ -81,6 +86,16 @@ namespace UnityEngine.UI
 		}
 
 		public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
+	}
+
+	public class Toggle : Selectable
+	{
+		public bool isOn { get; set; }
+		public ToggleGroup group { get; set; }
+	}
+
+	public class ToggleGroup : MonoBehaviour
+	{
 	}
 
 	public class InputField : Selectable

@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 
 namespace Game.Tests
@@ -15,18 +14,26 @@ namespace Game.Tests
 			Assert.Contains("tapText: TAP TO CONTINUE", screens[0]);
 			Assert.Contains("tapText: LOADING...", screens[1]);
 			Assert.DoesNotContain("tapText", screens[2]);
+			Assert.Contains("PermissionPopupScreen", screens[2]);
 			Assert.DoesNotContain("error:", output);
 			Assert.Equal(1, player.Int("First Time Play"));
 			Assert.Equal(15, player.Int("PowerShotbalance"));
 		}
 
 		[Fact]
+		public void RemoteConfigSetsThePowershotRewardAndItsErrorPathKeepsTheDefault()
+		{
+			string[] commands = { "call IntroScript.StartGame", "wait 1", "show" };
+
+			Assert.Contains("incentivisedPowershotText: 20", Player.Screens(new Player().WithServer().Run(commands))[0]);
+			Assert.Contains("incentivisedPowershotText: 10", Player.Screens(new Player().Run(commands))[0]);
+		}
+
+		[Fact]
 		public void PowershotsAreKeptAcrossLaunches()
 		{
 			Player player = new Player();
-			player.Run();
-			File.WriteAllText(player.Settings["PLAYERPREFS_FILE"], "{\"ints\":{\"First Time Play\":1,\"PowerShotbalance\":3},\"floats\":{},\"strings\":{}}");
-			player.Run();
+			player.Saved("{\"First Time Play\":1,\"PowerShotbalance\":3}").Run();
 
 			Assert.Equal(3, player.Int("PowerShotbalance"));
 		}

@@ -20,6 +20,20 @@ namespace Game.Tests
 			Settings["RANDOM_SEED"] = "7";
 		}
 
+		/// The game's own servers answer from stubs/server.
+		public Player WithServer()
+		{
+			Settings["GAME_SERVER_DIR"] = Path.Combine(AppContext.BaseDirectory, "server");
+			return this;
+		}
+
+		/// Writes the PlayerPrefs file a launch starts from (JSON objects of ints and strings).
+		public Player Saved(string ints, string strings = "{}")
+		{
+			File.WriteAllText(Settings["PLAYERPREFS_FILE"], "{\"ints\":" + ints + ",\"floats\":{},\"strings\":" + strings + "}");
+			return this;
+		}
+
 		/// Runs one launch with the given command lines and returns what it printed.
 		public string Run(params string[] commands)
 		{

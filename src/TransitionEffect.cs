@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TransitionEffect : MonoBehaviour
+{
+	public static TransitionEffect _inst;
+
+	public Text matchDescription;
+
+	void Awake ()
+	{
+		if (_inst == null) {
+			_inst = this;
+		}
+	}
+
+	public void LoadMatchDescriptions ()
+	{
+		StartCoroutine (Challange_data_load._inst.LoadOnlineNormalMatchDescription ());
+		StartCoroutine (Challange_data_load._inst.LoadOnlineChallengeDescription ());
+	}
+}
