@@ -141,10 +141,6 @@ namespace UnityStandIn
 				}
 				if (time >= inv.next)
 				{
-					if (inv.rate < 0)
-					{
-						invocations.Remove(inv);
-					}
 					inv.next += inv.rate;
 					Call(inv.owner, inv.method);
 				}
@@ -194,15 +190,14 @@ namespace UnityStandIn
 			try
 			{
 				build();
+				foreach (MonoBehaviour b in objects.Skip(first).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList())
+				{
+					FillFields(b);
+				}
 			}
 			finally
 			{
 				building = false;
-			}
-			List<GameObject> built = objects.Skip(first).ToList();
-			foreach (MonoBehaviour b in built.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList())
-			{
-				FillFields(b);
 			}
 			foreach (GameObject g in objects.Skip(first).ToList())
 			{
@@ -418,18 +413,6 @@ namespace UnityStandIn
 				Guard(() => result = m.Invoke(b, null));
 			}
 			return result;
-		}
-
-		/// Sends a message with arguments to every live behaviour (OnApplicationPause, OnApplicationFocus).
-		public static void Broadcast(string method, params object[] args)
-		{
-			foreach (MonoBehaviour b in behaviours.ToList())
-			{
-				if (b.isActiveAndEnabled && !b.destroyed)
-				{
-					Send(b, method, args);
-				}
-			}
 		}
 
 		static MethodInfo FindMethod(Type type, string name, int parameters)

@@ -303,11 +303,6 @@ namespace UnityEngine
 			Host.InvokeRepeating(this, methodName, time, repeatRate);
 		}
 
-		public void Invoke(string methodName, float time)
-		{
-			Host.InvokeRepeating(this, methodName, time, -1);
-		}
-
 		public void CancelInvoke(string methodName)
 		{
 			Host.CancelInvoke(this, methodName);
@@ -319,7 +314,6 @@ namespace UnityEngine
 		Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
 
-		public Vector3 localPosition { get; set; }
 		public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
 
 		public Transform parent

@@ -12,7 +12,6 @@ namespace UnityEngine
 		class Store
 		{
 			public Dictionary<string, int> ints { get; set; } = new Dictionary<string, int>();
-			public Dictionary<string, float> floats { get; set; } = new Dictionary<string, float>();
 			public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string>();
 		}
 
@@ -46,17 +45,6 @@ namespace UnityEngine
 			Prefs.ints[key] = value;
 		}
 
-		public static float GetFloat(string key, float defaultValue = 0f)
-		{
-			return Prefs.floats.TryGetValue(key, out float v) ? v : defaultValue;
-		}
-
-		public static void SetFloat(string key, float value)
-		{
-			Remove(key);
-			Prefs.floats[key] = value;
-		}
-
 		public static string GetString(string key, string defaultValue = "")
 		{
 			return Prefs.strings.TryGetValue(key, out string v) ? v : defaultValue;
@@ -70,17 +58,7 @@ namespace UnityEngine
 
 		public static bool HasKey(string key)
 		{
-			return Prefs.ints.ContainsKey(key) || Prefs.floats.ContainsKey(key) || Prefs.strings.ContainsKey(key);
-		}
-
-		public static void DeleteKey(string key)
-		{
-			Remove(key);
-		}
-
-		public static void DeleteAll()
-		{
-			store = new Store();
+			return Prefs.ints.ContainsKey(key) || Prefs.strings.ContainsKey(key);
 		}
 
 		public static void Save()
@@ -91,7 +69,6 @@ namespace UnityEngine
 		static void Remove(string key)
 		{
 			Prefs.ints.Remove(key);
-			Prefs.floats.Remove(key);
 			Prefs.strings.Remove(key);
 		}
 	}

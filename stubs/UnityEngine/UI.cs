@@ -1,36 +1,5 @@
-// Stand-in for Unity's UI components (UnityEngine.UI, UnityEngine.Events): they keep their state (text,
-// sprite, colour, interactable, listeners); play/'s `show` prints what they hold.
-using System.Collections.Generic;
-using UnityEngine.Events;
-
-namespace UnityEngine.Events
-{
-	public delegate void UnityAction();
-
-	public class UnityEvent
-	{
-		readonly List<UnityAction> listeners = new List<UnityAction>();
-
-		public void AddListener(UnityAction call)
-		{
-			listeners.Add(call);
-		}
-
-		public void RemoveListener(UnityAction call)
-		{
-			listeners.Remove(call);
-		}
-
-		public void Invoke()
-		{
-			foreach (UnityAction call in listeners.ToArray())
-			{
-				call();
-			}
-		}
-	}
-}
-
+// Stand-in for Unity's UI components (UnityEngine.UI): they keep their state (text, sprite,
+// colour, interactable); play/'s `show` prints what they hold.
 namespace UnityEngine.UI
 {
 	public class Graphic : MonoBehaviour
@@ -81,11 +50,6 @@ namespace UnityEngine.UI
 
 	public class Button : Selectable
 	{
-		public class ButtonClickedEvent : UnityEvent
-		{
-		}
-
-		public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
 	}
 
 	public class Toggle : Selectable

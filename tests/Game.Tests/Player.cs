@@ -30,7 +30,7 @@ namespace Game.Tests
 		/// Writes the PlayerPrefs file a launch starts from (JSON objects of ints and strings).
 		public Player Saved(string ints, string strings = "{}")
 		{
-			File.WriteAllText(Settings["PLAYERPREFS_FILE"], "{\"ints\":" + ints + ",\"floats\":{},\"strings\":" + strings + "}");
+			File.WriteAllText(Settings["PLAYERPREFS_FILE"], "{\"ints\":" + ints + ",\"strings\":" + strings + "}");
 			return this;
 		}
 
