@@ -72,9 +72,9 @@ public static class Scenes
 		Child(modeSelection, "MenuSceneCoinText", true, typeof(Text));
 
 		TournamentUnlockScript unlock = Child(tournaments, "TournamentUnlockScript", true, typeof(TournamentUnlockScript)).GetComponent<TournamentUnlockScript>();
-		unlock.tournament2_Locked = Child(tournaments, "tournament2_Locked", true);
-		unlock.tournament3_Locked = Child(tournaments, "tournament3_Locked", true);
-		unlock.tournament4_Locked = Child(tournaments, "tournament4_Locked", true);
+		unlock.tournament2_Locked = Label(tournaments, "tournament2_Locked", "LOCKED").gameObject;
+		unlock.tournament3_Locked = Label(tournaments, "tournament3_Locked", "LOCKED").gameObject;
+		unlock.tournament4_Locked = Label(tournaments, "tournament4_Locked", "LOCKED").gameObject;
 		unlock.tournament2_Btn = Button(tournaments, "tournament2_Btn");
 		unlock.tournament3_Btn = Button(tournaments, "tournament3_Btn");
 		unlock.tournament4_Btn = Button(tournaments, "tournament4_Btn");

@@ -114,15 +114,21 @@ namespace Game.Tests
 		public void UnlockingATournamentPaysItsCoinsAndStaysUnlocked()
 		{
 			Player player = new Player().Saved("{\"totalUserCoins\":8000}", India);
-			var screens = Player.Screens(Menu(player, "call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen",
-				"call TournamentUnlockScript.showPopUp 3", "show", "call TournamentUnlockScript.yesBtnHandler",
-				"call TournamentUnlockScript.noBtnHandler", "show"));
+			string[] tournaments = { "call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen", "show" };
+			var screens = Player.Screens(Menu(player, tournaments[0], "call TournamentUnlockScript.showPopUp 3", "show",
+				"call TournamentUnlockScript.yesBtnHandler", "call TournamentUnlockScript.noBtnHandler", "show"));
 
+			Assert.Contains("tournament3_Locked: LOCKED", screens[0]);
 			Assert.Contains("displayText: Unlock this tournament with coins?", screens[0]);
 			Assert.Contains("CoinsTopText: 500", screens[1]);
 			Assert.DoesNotContain("unlockPopup", screens[1]);
+			Assert.DoesNotContain("tournament3_Locked", screens[1]);
+			Assert.Contains("tournament2_Locked: LOCKED", screens[1]);
 			Assert.Equal(500, player.Int("totalUserCoins"));
-			Assert.Equal(1, player.Int("Tournament3 Unlocked"));
+
+			screens = Player.Screens(Menu(player, tournaments));
+			Assert.DoesNotContain("tournament3_Locked", screens[0]);
+			Assert.Contains("tournament4_Locked: LOCKED", screens[0]);
 		}
 
 		[Fact]
