@@ -393,20 +393,19 @@ namespace UnityStandIn
 		}
 
 		/// Sends a message to one behaviour (private and inherited methods too); false when it has no such method.
-		internal static bool Send(MonoBehaviour b, string method, params object[] args)
+		internal static bool Send(MonoBehaviour b, string method)
 		{
-			MethodInfo m = FindMethod(b.GetType(), method, args.Length);
-			if (m == null)
+			if (FindMethod(b.GetType(), method) == null)
 			{
 				return false;
 			}
-			Guard(() => m.Invoke(b, args));
+			Call(b, method);
 			return true;
 		}
 
 		internal static object Call(MonoBehaviour b, string method)
 		{
-			MethodInfo m = FindMethod(b.GetType(), method, 0);
+			MethodInfo m = FindMethod(b.GetType(), method);
 			object result = null;
 			if (m != null)
 			{
@@ -415,12 +414,12 @@ namespace UnityStandIn
 			return result;
 		}
 
-		static MethodInfo FindMethod(Type type, string name, int parameters)
+		static MethodInfo FindMethod(Type type, string name)
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 			{
 				MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == parameters);
+					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == 0);
 				if (m != null)
 				{
 					return m;
