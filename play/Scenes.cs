@@ -1,6 +1,8 @@
 // The scenes, built as GameObjects named as the code finds them; the host fills the remaining scene fields
 // (DESIGN.md). Arrays, strings and numbers that a scene sets are set here.
 using System;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandIn;
@@ -11,6 +13,7 @@ public static class Scenes
 	{
 		Host.RegisterScene("IntroScene", Intro);
 		Host.RegisterScene("MenuScene", Menu);
+		Host.RegisterScene("ShopScene", Shop);
 		Host.RegisterScene("Blank", () => { });
 	}
 
@@ -50,14 +53,16 @@ public static class Scenes
 	{
 		GameObject permission = Object("PermissionPopupScreen");
 		GameObject modeSelection = Object("ModeSelectionScreen", typeof(CoinScript));
-		GameObject tournaments = Object("PlayerSelectionScreen");
+		GameObject teams = Object("PlayerSelectionScreen");
 		GameObject preMatch = Object("PreMatchSelectionScreen", typeof(Tips));
-		GameObject[] screens = { permission, modeSelection, tournaments, preMatch };
+		GameObject bookie = Object("BookieScreen");
+		GameObject[] screens = { permission, modeSelection, teams, preMatch, bookie };
 
 		GameObject menu = Object("MenuScreenScript", typeof(MenuScreenScript), typeof(MenuVisibilityScript));
-		menu.GetComponent<MenuVisibilityScript>().screens = screens;
+		MenuVisibilityScript visibility = menu.GetComponent<MenuVisibilityScript>();
+		visibility.screens = screens;
 		MenuScreenScript menuScreen = menu.GetComponent<MenuScreenScript>();
-		menuScreen.progressPopup = Child(menu, "progressPopup", false);
+		menuScreen.progressPopup = Child(modeSelection, "progressPopup", false);
 		menuScreen.progressText = Child(menuScreen.progressPopup, "progressText", true, typeof(Text)).GetComponent<Text>();
 
 		Object("CareerScript", typeof(CareerScript));
@@ -71,17 +76,19 @@ public static class Scenes
 		Child(Object("TopBar", typeof(CoinScript)), "CoinsTopText", true, typeof(Text));
 		Child(modeSelection, "MenuSceneCoinText", true, typeof(Text));
 
-		TournamentUnlockScript unlock = Child(tournaments, "TournamentUnlockScript", true, typeof(TournamentUnlockScript)).GetComponent<TournamentUnlockScript>();
-		unlock.tournament2_Locked = Label(tournaments, "tournament2_Locked", "LOCKED").gameObject;
-		unlock.tournament3_Locked = Label(tournaments, "tournament3_Locked", "LOCKED").gameObject;
-		unlock.tournament4_Locked = Label(tournaments, "tournament4_Locked", "LOCKED").gameObject;
-		unlock.tournament2_Btn = Button(tournaments, "tournament2_Btn");
-		unlock.tournament3_Btn = Button(tournaments, "tournament3_Btn");
-		unlock.tournament4_Btn = Button(tournaments, "tournament4_Btn");
-		unlock.powercup_text = Label(tournaments, "powercup_text", "POWER CUP");
-		unlock.championsCup_text = Label(tournaments, "championsCup_text", "CHAMPIONS CUP");
-		unlock.premierKnockout_text = Label(tournaments, "premierKnockout_text", "PREMIER KNOCKOUT");
-		unlock.unlockPopup = Child(tournaments, "unlockPopup", false);
+		// The tournament cards are on the mode selection screen; a chosen tournament's teams are on PlayerSelectionScreen
+		TournamentUnlockScript unlock = Child(modeSelection, "TournamentUnlockScript", true, typeof(TournamentUnlockScript)).GetComponent<TournamentUnlockScript>();
+		Label(modeSelection, "triSeries_text", "TRI-SERIES");
+		unlock.tournament2_Locked = Label(modeSelection, "tournament2_Locked", "LOCKED").gameObject;
+		unlock.tournament3_Locked = Label(modeSelection, "tournament3_Locked", "LOCKED").gameObject;
+		unlock.tournament4_Locked = Label(modeSelection, "tournament4_Locked", "LOCKED").gameObject;
+		unlock.tournament2_Btn = Button(modeSelection, "tournament2_Btn");
+		unlock.tournament3_Btn = Button(modeSelection, "tournament3_Btn");
+		unlock.tournament4_Btn = Button(modeSelection, "tournament4_Btn");
+		unlock.powercup_text = Label(modeSelection, "powercup_text", "POWER CUP");
+		unlock.championsCup_text = Label(modeSelection, "championsCup_text", "CHAMPIONS CUP");
+		unlock.premierKnockout_text = Label(modeSelection, "premierKnockout_text", "PREMIER KNOCKOUT");
+		unlock.unlockPopup = Child(modeSelection, "unlockPopup", false);
 		unlock.displayText = Label(unlock.unlockPopup, "displayText", "Unlock this tournament with coins?");
 		unlock.yesBtn = Child(unlock.unlockPopup, "yesBtn", true);
 		unlock.NoBtn = Child(unlock.unlockPopup, "NoBtn", true);
@@ -93,6 +100,8 @@ public static class Scenes
 			" Win tournaments to unlock the next ones."
 		};
 
+		Tournaments(visibility, teams, preMatch, bookie);
+
 		Object("Challange_data_load", typeof(Challange_data_load));
 		Object("TransitionEffect", typeof(TransitionEffect));
 		Object("SendEmailData", typeof(SendEmailData));
@@ -101,6 +110,185 @@ public static class Scenes
 		{
 			screen.SetActive(false);
 		}
+	}
+
+	static readonly string[] countries = { "India", "Australia", "New Zealand", "South Africa", "Pakistan", "Sri Lanka", "England",
+		"West Indies", "Bangladesh", "Zimbabwe", "Ireland", "U.A.E", "Scotland", "Afghanistan" };
+	static readonly string[] franchises = { "Bangalore Blasters", "Delhi Fighters", "Chennai Strikers", "Kolkata Wildcats",
+		"Mumbai Champions", "Rajasthan Warriors", "Punjab Lions", "Hyderabad Heroes" };
+
+	/// The four tournaments on one object; each has its team grid on PlayerSelectionScreen and its pre-match panel on
+	/// PreMatchSelectionScreen (children named after the tournament, which MenuVisibilityScript shows for the current one).
+	static void Tournaments(MenuVisibilityScript visibility, GameObject teams, GameObject preMatch, GameObject bookie)
+	{
+		Object("PlayerSelectionScript", typeof(PlayerSelectionScript));
+		Object("ScoreGeneratorScript", typeof(ScoreGeneratorScript));
+		SetImageScript images = Object("SetImageScript", typeof(SetImageScript)).GetComponent<SetImageScript>();
+		images.images = Row<Image>(bookie, "player", 14);
+		GameObject tour = Object("TournamentScript", typeof(TournamentScript), typeof(Tournament1Script), typeof(Tournament2Script),
+			typeof(Tournament3Script), typeof(Tournament4Script1), typeof(OpponentResultsScript));
+		visibility.tournamentScript = tour.GetComponent<TournamentScript>();
+
+		visibility.matchPlayBtn = Label(preMatch, "matchPlayBtn", "PLAY").gameObject;
+		Text target = Child(preMatch, "targetText", true, typeof(Text), typeof(OpponentTextScript)).GetComponent<Text>();
+		visibility.teamSelectionContinueButton = Label(teams, "teamSelectionContinueButton", "CONTINUE").gameObject;
+		visibility.RandomOpponentButton = Label(teams, "RandomOpponentButton", "RANDOM OPPONENTS").gameObject;
+		visibility.teamSelectionContinueButton.SetActive(false);
+		visibility.RandomOpponentButton.SetActive(false);
+		Image flag = Child(bookie, "managePanelFlagImage", true, typeof(Image)).GetComponent<Image>();
+		TrainerPopUpScript trainer = Child(bookie, "TrainerPopUpScript", true, typeof(TrainerPopUpScript)).GetComponent<TrainerPopUpScript>();
+		trainer.popUp = Child(trainer.gameObject, "popUp", false);
+		Place(trainer, trainer.popUp, true, "displayText", "yesBtn", "noBtn", "okayBtn");
+
+		foreach (TournamentScript t in tour.GetComponents<TournamentScript>())
+		{
+			t.opponentscoreText = target;
+			t.flags = Array.ConvertAll(new[] { "Afghanistan", "Australia", "Bangladesh", "England", "India", "Ireland", "New Zealand",
+				"Pakistan", "South Africa", "Scotland", "Sri Lanka", "U.A.E", "West Indies", "Zimbabwe" }, Flag);
+			t.teamFlag = Array.ConvertAll(franchises, Flag);
+			Set(t, "_Flags", Array.ConvertAll(t is Tournament2Script ? countries.Take(8).ToArray() : countries, Flag));
+			Set(t, "playBtnObject", visibility.matchPlayBtn);
+			Set(t, "managePanelFlagImage", flag);
+		}
+
+		Tournament1Script t1 = tour.GetComponent<Tournament1Script>();
+		GameObject grid = TeamGrid(t1, teams, "Tournament1", countries);
+		t1.playerSelectionLabel = Label(grid, "playerSelectionLabel", "Select your team").gameObject;
+		t1.opponentSelectionLabel = Label(grid, "opponentSelectionLabel", "Select 2 opponents").gameObject;
+		t1.opponentSelectionLabel.SetActive(false);
+		t1.reselectPopup = Label(grid, "reselectPopup", "2 opponents are already selected. Reselect?").gameObject;
+		GameObject panel = PreMatchPanel(t1, preMatch, "Tournament1", "LEAGUE MATCH");
+		Place(t1, t1.mainObjectPanel, true, "Tournament1PlayerText", "playerTeamImage", "Tournament1OpponentTeamText", "OpponentTeamImage");
+		t1.Tournament1PlayerTeamText = t1.Tournament1PlayerText;
+		PointsTable(t1.mainObjectPanel, "row", 3, out t1.Tournament1PointsTeamsObjects, out t1.Tournament1PointsPlayedObjects, out t1.Tournament1PointsPointsObjects);
+		t1.Panel_blue = Enumerable.Range(0, 3).Select(i => t1.Tournament1PointsTeamsObjects[i].transform.parent.gameObject).ToArray();
+		PointsTable(t1.mainObjectPanel, "playerRow", 3, out t1.Tournament1PointsTeamsObjects_blue, out t1.Tournament1PointsPlayedObjects_blue, out t1.Tournament1PointsPointsObjects_blue);
+		t1.Panel_green = Enumerable.Range(0, 3).Select(i => t1.Tournament1PointsTeamsObjects_blue[i].transform.parent.gameObject).ToArray();
+
+		Tournament2Script t2 = tour.GetComponent<Tournament2Script>();
+		t2.Team_selection_continue = Label(TeamGrid(t2, teams, "Tournament2", countries.Take(8).ToArray()), "Team_selection_continue", "CONTINUE").gameObject;
+		t2.Team_selection_continue.SetActive(false);
+		panel = PreMatchPanel(t2, preMatch, "Tournament2", "QUALIFIER ROUND 1");
+		Place(t2, t2.mainObjectPanel, true, "Tournament2PlayerText", "playerTeamImage", "Tournament2OpponentTeamText", "OpponentTeamImage");
+		t2.Tournament2PlayerTeamText = t2.Tournament2PlayerText;
+		Place(t2, t2.mainObjectPanel, true, "pointsTally1");
+		Place(t2, t2.mainObjectPanel, false, "pointsTally2");
+		PointsTable(t2.pointsTally1, "row", 8, out t2.Tournament2PointsTeamsObjects, out t2.Tournament2PointsPlayedObjects, out t2.Tournament2PointsPointsObjects);
+		PointsTable(t2.pointsTally2, "row", 4, out t2.Tournament2Round2PointsTeamsObjects, out t2.Tournament2Round2PointsPlayedObjects, out t2.Tournament2Round2PointsPointsObjects);
+
+		Tournament3Script t3 = tour.GetComponent<Tournament3Script>();
+		t3.Team_selection_continue = Label(TeamGrid(t3, teams, "Tournament3", countries), "Team_selection_continue", "CONTINUE").gameObject;
+		t3.Team_selection_continue.SetActive(false);
+		panel = PreMatchPanel(t3, preMatch, "Tournament3", "GROUP STAGE");
+		Place(t3, t3.mainObjectPanel, true, "Tournament3PlayerText", "flagImage", "playerTeamImage", "Tournament3OpponentTeamText", "OpponentTeamImage", "pointsTally1");
+		t3.Tournament3PlayerTeamText = t3.Tournament3PlayerText;
+		t3.Group_A_text = Label(t3.mainObjectPanel, "Group_A_text", "GROUP A").gameObject;
+		t3.Group_B_text = Label(t3.mainObjectPanel, "Group_B_text", "GROUP B").gameObject;
+		Place(t3, t3.mainObjectPanel, false, "pointsTally2", "Group_A_arrow", "Group_B_arrow");
+		PointsTable(t3.pointsTally1, "row", 14, out t3.Tournament3PointsTeamsObjects, out t3.Tournament3PointsPlayedObjects, out t3.Tournament3PointsPointsObjects);
+		PointsTable(t3.pointsTally2, "row", 6, out t3.Tournament3Round2PointsTeamsObjects, out t3.Tournament3Round2PointsPlayedObjects, out t3.Tournament3Round2PointsPointsObjects);
+		Place(t3, panel, false, "semisFinalsPanel");
+		Place(t3, t3.semisFinalsPanel, true, "Target_score", "Semifinal_our_team_name", "playerTeamImage_semi_final", "semifinal_opponent_team_name", "OppoenentTeamImage_semi_final");
+		Place(t3, t3.semisFinalsPanel, false, "semisPanel", "finalsPanel");
+		Place(t3, t3.semisPanel, true, "SemisTeam1", "SemisTeam2", "SemisTeam3", "SemisTeam4");
+		Place(t3, t3.finalsPanel, true, "FinalTeam1", "FinalTeam2");
+		t3.semi_image_ourteam = t3.final_image_ourteam = t3.Semifinal_our_team_name;
+		t3.semi_image_opponentTeam = t3.final_image_opponentteam = t3.semifinal_opponent_team_name;
+
+		Tournament4Script1 t4 = tour.GetComponent<Tournament4Script1>();
+		t4.Team_selection_continue = Label(TeamGrid(t4, teams, "Tournament4", franchises), "Team_selection_continue", "CONTINUE").gameObject;
+		t4.Team_selection_continue.SetActive(false);
+		panel = PreMatchPanel(t4, preMatch, "Tournament4", "QUALIFIER 1");
+		Place(t4, t4.mainObjectPanel, true, "Tournament4PlayerText", "Tournament4OpponentTeamText", "pointsTally1");
+		t4.Tournament4PlayerTeamText = t4.Tournament4PlayerText;
+		PointsTable(t4.pointsTally1, "row", 8, out t4.Tournament4PointsTeamsObjects, out t4.Tournament4PointsPlayedObjects, out t4.Tournament4PointsPointsObjects);
+		PointsTable(panel, "secondRoundRow", 4, out t4.Tournament4Round2PointsTeamsObjects, out t4.Tournament4Round2PointsPlayedObjects, out t4.Tournament4Round2PointsPointsObjects);
+		Place(t4, panel, true, "Tournament3PlayerText", "SemisTeam1", "SemisTeam2", "SemisTeam3", "SemisTeam4", "FinalTeam1", "FinalTeam2");
+	}
+
+	/// A tournament's team grid: toggles named Team1.. with the team's name, in the tournament's order.
+	static GameObject TeamGrid(TournamentScript t, GameObject teams, string tournament, string[] names)
+	{
+		GameObject grid = Child(teams, tournament, false);
+		GameObject[] toggles = new GameObject[names.Length];
+		for (int i = 0; i < names.Length; i++)
+		{
+			toggles[i] = Child(grid, "Team" + (i + 1), true, typeof(Toggle), typeof(Image), typeof(Text));
+			toggles[i].GetComponent<Text>().text = names[i];
+		}
+		Set(t, tournament + "TeamsObjects", toggles);
+		Set(t, "selected_circle", Array.ConvertAll(toggles, g => g.GetComponent<Image>()));
+		Set(t, "selected_patch", Array.ConvertAll(toggles, g => g.GetComponent<Image>()));
+		Set(t, "selected_text", Array.ConvertAll(toggles, g => g.GetComponent<Text>()));
+		return grid;
+	}
+
+	/// A tournament's pre-match panel: its round caption, the main panel (shown) and the knocked-out panel (hidden).
+	static GameObject PreMatchPanel(TournamentScript t, GameObject preMatch, string tournament, string caption)
+	{
+		GameObject panel = Child(preMatch, tournament, false);
+		Set(t, "MatchText", Label(panel, "MatchText", caption));
+		Place(t, panel, true, "mainObjectPanel");
+		GameObject lose = Label(panel, "loseScreenPanel", "You are out of the tournament").gameObject;
+		lose.SetActive(false);
+		Set(t, "loseScreenPanel", lose);
+		return panel;
+	}
+
+	/// A points table: rows prefix1.. each with the team, matches played and points.
+	static void PointsTable(GameObject parent, string prefix, int rows, out Text[] teams, out Text[] played, out Text[] points)
+	{
+		teams = new Text[rows];
+		played = new Text[rows];
+		points = new Text[rows];
+		for (int i = 0; i < rows; i++)
+		{
+			GameObject row = Child(parent, prefix + (i + 1), true);
+			teams[i] = Child(row, "team" + (i + 1), true, typeof(Text)).GetComponent<Text>();
+			played[i] = Child(row, "played" + (i + 1), true, typeof(Text)).GetComponent<Text>();
+			points[i] = Child(row, "points" + (i + 1), true, typeof(Text)).GetComponent<Text>();
+		}
+	}
+
+	/// Places the named public fields of a scene script as children of the parent, named after the fields: the
+	/// child itself for a GameObject field, else a new component of the field's type on it.
+	static void Place(object script, GameObject parent, bool active, params string[] fields)
+	{
+		foreach (string field in fields)
+		{
+			FieldInfo f = script.GetType().GetField(field);
+			GameObject g = Child(parent, field, active);
+			f.SetValue(script, f.FieldType == typeof(GameObject) ? g : (object)g.AddComponent(f.FieldType));
+		}
+	}
+
+	/// Sets a public field by name, where the script has it.
+	static void Set(object script, string field, object value)
+	{
+		script.GetType().GetField(field)?.SetValue(script, value);
+	}
+
+	static T[] Row<T>(GameObject parent, string prefix, int count) where T : Component
+	{
+		return Enumerable.Range(1, count).Select(i => Child(parent, prefix + i, true, typeof(T)).GetComponent<T>()).ToArray();
+	}
+
+	/// Missing art: a blank sprite named after what it shows.
+	static Sprite Flag(string name)
+	{
+		return new Sprite { name = name };
+	}
+
+	/// The shop, loaded over the menu or on its own: its tabs, and the coaches and bookie on the trainer tab.
+	static void Shop()
+	{
+		GameObject store = Child(Object("ShopScene"), "StoreScript", true, typeof(StoreVisibilityScript));
+		StoreVisibilityScript visibility = store.GetComponent<StoreVisibilityScript>();
+		Place(visibility, store, false, "coinScreen", "powershotScreen", "trainerScreen", "tab1Object", "tab2Object", "tab3Object");
+		Place(visibility, visibility.trainerScreen, false, "battingPanel", "bowlingPanel");
+		TrainerPopUpScript trainer = Child(visibility.trainerScreen, "TrainerPopUpScript", true, typeof(TrainerPopUpScript)).GetComponent<TrainerPopUpScript>();
+		trainer.popUp = Child(trainer.gameObject, "popUp", false);
+		Place(trainer, trainer.popUp, true, "displayText", "yesBtn", "noBtn", "okayBtn");
 	}
 
 	static GameObject[] Children(GameObject parent, params string[] names)

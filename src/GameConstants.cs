@@ -67,24 +67,60 @@ public static class GameConstants
 	public static bool isBookieOn;
 	public static int BookieCount;
 	public static bool isBowlingCoachOn;
+	public static bool isBattingCoachOn;
 	public static bool isBackLeft;
 	public static bool hasMoney;
 	#endregion
 
-	#region Tournament progress
+	#region Tournament progress (what the tournaments read back after a relaunch is kept in PlayerPrefs)
 	public static string currentTournament;
-	public static int currentRound = 1;
-	public static int matchesPlayed;
-	public static bool isFinal;
-	public static bool isSemiQualified;
-	public static bool isKnockedFromSemis;
 	public static bool isKnockedOut;
 	public static bool isNextOpponentRan;
 	public static bool isWin;
 	public static bool istempTournament;
 	public static bool isTeamSelected;
-	public static int loseCount;
-	public static int storedOpponentScore;
+
+	public static int currentRound
+	{
+		get { return PlayerPrefs.GetInt ("currentRound", 1); }
+		set { PlayerPrefs.SetInt ("currentRound", value); }
+	}
+
+	public static int matchesPlayed
+	{
+		get { return PlayerPrefs.GetInt ("matchesPlayed"); }
+		set { PlayerPrefs.SetInt ("matchesPlayed", value); }
+	}
+
+	public static bool isFinal
+	{
+		get { return PlayerPrefs.GetInt ("isFinal") == 1; }
+		set { PlayerPrefs.SetInt ("isFinal", value ? 1 : 0); }
+	}
+
+	public static bool isSemiQualified
+	{
+		get { return PlayerPrefs.GetInt ("isSemiQualified") == 1; }
+		set { PlayerPrefs.SetInt ("isSemiQualified", value ? 1 : 0); }
+	}
+
+	public static bool isKnockedFromSemis
+	{
+		get { return PlayerPrefs.GetInt ("isKnockedFromSemis") == 1; }
+		set { PlayerPrefs.SetInt ("isKnockedFromSemis", value ? 1 : 0); }
+	}
+
+	public static int loseCount
+	{
+		get { return PlayerPrefs.GetInt ("loseCount"); }
+		set { PlayerPrefs.SetInt ("loseCount", value); }
+	}
+
+	public static int storedOpponentScore
+	{
+		get { return PlayerPrefs.GetInt ("storedOpponentScore"); }
+		set { PlayerPrefs.SetInt ("storedOpponentScore", value); }
+	}
 	#endregion
 
 	#region Teams and kit colours

@@ -5,8 +5,11 @@ public class MenuVisibilityScript : MonoBehaviour
 {
 	public static MenuVisibilityScript instance;
 
-	// The menu's screens, each named as its ScreensEnum value
+	// The menu's screens, each named as its ScreensEnum value; a screen's children named "Tournament1".."Tournament4"
+	// are that tournament's panels, of which only the current tournament's is shown
 	public GameObject[] screens;
+	static readonly string[] tournaments = { "Tournament1", "Tournament2", "Tournament3", "Tournament4" };
+	public TournamentScript tournamentScript;
 
 	public GameObject feedbackBtn;
 	public GameObject backBtn;
@@ -32,15 +35,34 @@ public class MenuVisibilityScript : MonoBehaviour
 		ShowScreen (screen);
 	}
 
+	// The pre-match screen; coming from the tournaments (the discard popup's continue) it is rebuilt from the tournament in progress
 	public void preMatchScreenVisiblity ()
 	{
+		if (GameConstants.currentScreen == ScreensEnum.ModeSelectionScreen) {
+			loadMenuScreen ();
+		} else {
+			modeSelectionVisibility (ScreensEnum.PreMatchSelectionScreen.ToString ());
+		}
+	}
+
+	// Back from a match to the tournament in progress: its pre-match screen, rebuilt from what was saved
+	public void loadMenuScreen ()
+	{
+		GameConstants.currentTournament = PlayerPrefs.GetString ("Tournament in Progress");
 		modeSelectionVisibility (ScreensEnum.PreMatchSelectionScreen.ToString ());
+		tournamentScript.loadExistingGame ();
 	}
 
 	void ShowScreen (string screen)
 	{
 		foreach (GameObject s in screens) {
 			s.SetActive (s.name == screen);
+			for (int i = 0; i < s.transform.childCount; i++) {
+				GameObject panel = s.transform.GetChild (i).gameObject;
+				if (Array.IndexOf (tournaments, panel.name) >= 0) {
+					panel.SetActive (panel.name == GameConstants.currentTournament);
+				}
+			}
 		}
 	}
 }

@@ -34,7 +34,12 @@ public class ScoreGeneratorScript : MonoBehaviour
 
 	void Start ()
     {
-	
+		// The target limits of each tournament's rounds (T1 league, final; T2 rounds 1, 2, final; T3 rounds 1, 2, 3, final)
+		if (PlayerPrefsX.GetIntArray("Tournament_upperlimit").Length == 0)
+		{
+			PlayerPrefsX.SetIntArray("Tournament_upperlimit", new int[] { 55, 85, 60, 100, 115, 65, 120, 160, 175 });
+			PlayerPrefsX.SetIntArray("Tournament_lowerlimit", new int[] { 45, 75, 50, 90, 105, 55, 110, 150, 165 });
+		}
 	}
 
     public int GenerateScore()

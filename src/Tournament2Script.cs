@@ -315,7 +315,7 @@ public GameObject pointsTally1;
 
 	public void updatePointsTable()
 	{
-		
+		opponentTeamsList.Clear();
 		for(int i=0;i<tournament2Teams.Length - 1;i++)
 		{
 			tempOpponent = new OpponentTeams ();
@@ -433,7 +433,7 @@ public GameObject pointsTally1;
 
 	private void updatePoints2ndRound()
 	{
-		
+		opponentTeamsList.Clear();
 
 
 		for(int i=0;i<3;i++)
@@ -702,7 +702,7 @@ GameConstants.setOpponentColor(Tournament2OpponentTeamText.text);
 	void Update () {
 
 
-		if(!_Nextqualifier && TournamentScript.currentRound==1)
+		if(!_Nextqualifier && GameConstants.currentRound==1)
 		{
 			MatchText.text = "QUALIFIER ROUND 1";
 		}

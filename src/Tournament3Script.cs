@@ -363,7 +363,8 @@ public class Tournament3Script : TournamentScript {
 	}
 
 	private void updatePointsTable() {//update points table from stored variables
-
+		opponentTeamsList.Clear();
+		opponent2TeamsList.Clear();
 		for (int i = 0; i < grpATeams.Length - 1; i++) {
 			tempOpponent = new OpponentTeams();
 			tempOpponent.TeamName = PlayerPrefsX.GetStringArray("Current Tournament Teams")[i];

@@ -277,7 +277,7 @@ public class Tournament4Script1 : TournamentScript
     public void updatePointsTable()
     {
         int playerTeamNumber = 0;
-
+        opponentTeamsList.Clear();
 
         for (int i = 0; i < tournament4Teams.Length - 1; i++)
         {
@@ -372,11 +372,14 @@ public class Tournament4Script1 : TournamentScript
             Tournament4PlayerTeamText.text = PlayerPrefs.GetString("PlayerTeam");
             Tournament4OpponentTeamText.text = PlayerPrefsX.GetStringArray("Current Tournament Teams")[GameConstants.matchesPlayed];
             GameConstants.setOpponentColor2(Tournament4OpponentTeamText.text);
+            ScoreGeneratorScript._inst.GenerateScore();
+            OpponentTextScript.callEnable = true;
         }
     }
 
     private void updatePoints2ndRound()
     {
+        opponentTeamsList.Clear();
         for (int i = 0; i < 3; i++)
         {
             tempOpponent = new OpponentTeams();
@@ -430,6 +433,7 @@ public class Tournament4Script1 : TournamentScript
             Tournament4PlayerText.text = PlayerPrefs.GetString("PlayerTeam");
             Tournament4PlayerTeamText.text = PlayerPrefs.GetString("PlayerTeam");
             Tournament4OpponentTeamText.text = PlayerPrefsX.GetStringArray("Tournament4 2nd Round Opponents")[GameConstants.matchesPlayed];
+            ScoreGeneratorScript._inst.GenerateScore();
             OpponentTextScript.callEnable = true;
             GameConstants.setOpponentColor2(Tournament4OpponentTeamText.text);
         }
@@ -506,6 +510,8 @@ public class Tournament4Script1 : TournamentScript
 		SemisTeam3.text = PlayerPrefs.GetString("Tournament4 SemiFinal 2 Opponent");
 		SemisTeam4.text = PlayerPrefs.GetString("Tournament4 SemiFinal 3 Opponent");
 		GameConstants.setOpponentColor2( SemisTeam2.text);
+        ScoreGeneratorScript._inst.GenerateScore();
+        OpponentTextScript.callEnable = true;
         int randomInt = Random.Range(0, 2);
         if (randomInt == 0)
         {
@@ -527,5 +533,7 @@ public class Tournament4Script1 : TournamentScript
         FinalTeam2.text = PlayerPrefs.GetString("Tournament4 Final Opponent");
         GameConstants.setOpponentColor2(FinalTeam2.text);
         GameConstants.isFinal = true;
+        ScoreGeneratorScript._inst.GenerateScore();
+        OpponentTextScript.callEnable = true;
     }
 }

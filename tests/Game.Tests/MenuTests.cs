@@ -6,7 +6,8 @@ namespace Game.Tests
 	{
 		const string India = "{\"CountrySelected\":\"India\"}";
 
-		static string Menu(Player player, params string[] commands)
+		/// Launches, opens the menu and runs the commands there.
+		internal static string Menu(Player player, params string[] commands)
 		{
 			string[] all = new string[commands.Length + 2];
 			all[0] = "call IntroScript.StartGame";
@@ -84,23 +85,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TournamentInProgressCanBeContinuedOrDiscarded()
-		{
-			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\",\"Tournament in Progress\":\"Tournament3\"}");
-			var screens = Player.Screens(Menu(player, "call MenuScreenScript.tournamentSelected Tournament3",
-				"call MenuScreenScript.checkIfNewOrContinueGame", "show", "call MenuScreenScript.continueClicked", "show",
-				"call MenuScreenScript.newGameClicked", "wait 1", "show"));
-
-			Assert.Contains("progressText: Champions Cup Tournament in progress. \nWould you like to discard it?", screens[0]);
-			Assert.Contains("PreMatchSelectionScreen", screens[1]);
-			Assert.Contains("myText: Tips:", screens[1]);
-			Assert.Contains("PlayerSelectionScreen", screens[2]);
-			Assert.DoesNotContain("progressPopup", screens[2]);
-			Assert.Equal("None", player.String("Tournament in Progress"));
-			Assert.Equal("Tournament3", player.String("SelectedTournament"));
-		}
-
-		[Fact]
 		public void NoTournamentInProgressShowsNoPopup()
 		{
 			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\",\"Tournament in Progress\":\"Tournament1\"}");
@@ -114,8 +98,7 @@ namespace Game.Tests
 		public void UnlockingATournamentPaysItsCoinsAndStaysUnlocked()
 		{
 			Player player = new Player().Saved("{\"totalUserCoins\":8000}", India);
-			string[] tournaments = { "call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen", "show" };
-			var screens = Player.Screens(Menu(player, tournaments[0], "call TournamentUnlockScript.showPopUp 3", "show",
+			var screens = Player.Screens(Menu(player, "call TournamentUnlockScript.showPopUp 3", "show",
 				"call TournamentUnlockScript.yesBtnHandler", "call TournamentUnlockScript.noBtnHandler", "show"));
 
 			Assert.Contains("tournament3_Locked: LOCKED", screens[0]);
@@ -126,7 +109,7 @@ namespace Game.Tests
 			Assert.Contains("tournament2_Locked: LOCKED", screens[1]);
 			Assert.Equal(500, player.Int("totalUserCoins"));
 
-			screens = Player.Screens(Menu(player, tournaments));
+			screens = Player.Screens(Menu(player, "show"));
 			Assert.DoesNotContain("tournament3_Locked", screens[0]);
 			Assert.Contains("tournament4_Locked: LOCKED", screens[0]);
 		}
@@ -135,8 +118,7 @@ namespace Game.Tests
 		public void TournamentsLockedUntilWonSayHowToUnlock()
 		{
 			Player player = new Player().Saved("{\"totalUserCoins\":90000,\"Tournament4 Unlocked\":-1}", India);
-			var screens = Player.Screens(Menu(player, "call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen",
-				"call TournamentUnlockScript.showPopUp 4", "show"));
+			var screens = Player.Screens(Menu(player, "call TournamentUnlockScript.showPopUp 4", "show"));
 
 			Assert.Contains("displayText: Unlock by Winning Tri Series Cup", screens[0]);
 			Assert.Contains("OkBtn", screens[0]);

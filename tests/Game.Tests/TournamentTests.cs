@@ -1,0 +1,175 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class TournamentTests
+	{
+		const string India = "{\"CountrySelected\":\"India\"}";
+
+		/// Chooses the tournament and the team (the grid's n-th), as the card and the team buttons do.
+		static string[] Start(string tournament, int team)
+		{
+			string script = tournament == "Tournament4" ? "Tournament4Script1" : tournament + "Script";
+			return new[] { "call MenuScreenScript.tournamentSelected " + tournament, "call MenuScreenScript.checkIfNewOrContinueGame",
+				"call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen", "call " + script + ".playerTeam " + team,
+				"call TournamentScript.continueClicked" };
+		}
+
+		static string[] Then(string[] first, params string[] more)
+		{
+			return first.Concat(more).ToArray();
+		}
+
+		[Fact]
+		public void TriSeriesTeamAndTwoOpponentsStartTheTournament()
+		{
+			Player player = new Player().Saved("{}", India);
+			var screens = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament1",
+				"call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen", "call Tournament1Script.playerTeam 4", "show",
+				"call Tournament1Script.playerTeam 1", "call Tournament1Script.playerTeam 6", "call Tournament1Script.playerTeam 7", "show",
+				"call Tournament1Script.reselectPopupFunc reselect", "call Tournament1Script.playerTeam 2", "call Tournament1Script.playerTeam 13", "show",
+				"call TournamentScript.continueClicked", "show"));
+
+			Assert.Contains("opponentSelectionLabel: Select 2 opponents", screens[0]);
+			Assert.Contains("reselectPopup:", screens[1]);
+			Assert.DoesNotContain("reselectPopup", screens[2]);
+			Assert.Contains("teamSelectionContinueButton: CONTINUE", screens[2]);
+			Assert.Contains("PreMatchSelectionScreen", screens[3]);
+			Assert.Contains("Tournament1PlayerText: Pakistan", screens[3]);
+			Assert.Contains("Tournament1OpponentTeamText: New Zealand", screens[3]);
+			Assert.Matches("points\\d: 0\\n", screens[3]);
+			Assert.Equal("Pakistan", player.String("PlayerTeam"));
+			Assert.Equal("[\"New Zealand\",\"Afghanistan\"]", player.String("Current Tournament Teams"));
+			Assert.Equal("Tournament1", player.String("Tournament in Progress"));
+			Assert.Equal(0, player.Int("Player Points", -1));
+			Assert.Contains("I. Qureshi", player.String("Pakistan_PlayersTemp"));
+		}
+
+		[Fact]
+		public void TooFewOpponentPicksAreCompletedAtRandom()
+		{
+			Player player = new Player().Saved("{}", India);
+			MenuTests.Menu(player, Then(Start("Tournament1", 0), "call TournamentScript.continueClicked"));
+
+			string[] opponents = System.Text.Json.JsonSerializer.Deserialize<string[]>(player.String("Current Tournament Teams"));
+			Assert.Equal(2, opponents.Distinct().Count());
+			Assert.DoesNotContain("India", opponents);
+		}
+
+		[Fact]
+		public void EachTournamentsPreMatchScreenShowsRoundTableOpponentAndTarget()
+		{
+			string[][] expected = {
+				new[] { "Tournament2", "MatchText: QUALIFIER ROUND 1", "Tournament2PlayerText: Australia", "OpponentTeamImage [" },
+				new[] { "Tournament3", "MatchText: GROUP STAGE", "Tournament3PlayerText: Australia", "Group_A_text: GROUP A" },
+				new[] { "Tournament4", "MatchText: QUALIFIER 1", "Tournament4PlayerText: Delhi Fighters", "Tournament4OpponentTeamText:" },
+			};
+			foreach (string[] e in expected)
+			{
+				Player player = new Player().Saved("{}", India);
+				string screen = Player.Screens(MenuTests.Menu(player, Then(Start(e[0], 1), "show")))[0];
+
+				foreach (string line in e.Skip(1))
+				{
+					Assert.Contains(line, screen);
+				}
+				int target = int.Parse(Regex.Match(screen, "targetText: Target Score : (\\d+) runs in 10 overs").Groups[1].Value);
+				Assert.InRange(target, e[0] == "Tournament3" ? 55 : 45, 65);
+				Assert.Equal(e[0] == "Tournament3" ? 14 : 8, Regex.Matches(screen, "team\\d+: ").Count);
+			}
+		}
+
+		[Fact]
+		public void CoachesAndBookieAreHiredOnceAndLowerTheTarget()
+		{
+			Player player = new Player().Saved("{\"totalUserCoins\":2000}", India);
+			string output = MenuTests.Menu(player, Then(Start("Tournament2", 0), "show",
+				"call MenuVisibilityScript.modeSelectionVisibility BookieScreen", "call Tournament2Script.showPlayerTeamScreen",
+				"call TrainerPopUpScript.showPopUp BookieMain", "show", "call TrainerPopUpScript.YesBtnHandler",
+				"call TrainerPopUpScript.showPopUp BookieMain", "show", "call MenuVisibilityScript.modeSelectionVisibility PreMatchSelectionScreen",
+				"call MenuScreenScript.loadShop TrainerScreenBatting", "wait 1", "call TrainerPopUpScript.showPopUp Batting",
+				"call TrainerPopUpScript.YesBtnHandler", "show", "call StoreVisibilityScript.DestroyShop", "wait 1", "show"));
+			var screens = Player.Screens(output);
+			int target = int.Parse(Regex.Match(screens[0], "Target Score : (\\d+)").Groups[1].Value);
+
+			Assert.Contains("managePanelFlagImage [India]", screens[1]);
+			Assert.Contains("player1 [captainIcon]", screens[1]);
+			Assert.Contains("displayText: Are you sure you want to activate Bookie?", screens[1]);
+			Assert.Contains("displayText: Bookie has been already activated for the next match", screens[2]);
+			Assert.Contains("displayText: Batting Coach successfully hired for the next match", screens[3]);
+			Assert.Contains("targetText: Target Score : " + (target - (int)System.Math.Ceiling(0.3 * target)) + " runs", screens[4]);
+			Assert.DoesNotContain("trainerScreen", screens[4]);
+			Assert.Equal(1200, player.Int("totalUserCoins"));
+		}
+
+		[Fact]
+		public void TournamentInProgressIsDiscardedOrContinuedAfterARelaunch()
+		{
+			Player player = new Player().Saved("{}", India);
+			string first = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament3", 3), "call TournamentScript.nextOpponent", "show")))[0];
+			var screens = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament1",
+				"call MenuScreenScript.checkIfNewOrContinueGame", "show", "call MenuScreenScript.continueClicked", "show"));
+
+			Assert.Contains("progressText: Champions Cup Tournament in progress. \nWould you like to discard it?", screens[0]);
+			Assert.Contains("PreMatchSelectionScreen", screens[1]);
+			Assert.DoesNotContain("progressPopup", screens[1]);
+			foreach (string line in new[] { "Tournament3OpponentTeamText", "team1", "points1", "played1" })
+			{
+				Assert.Equal(Regex.Match(first, line + ": .*").Value, Regex.Match(screens[1], line + ": .*").Value);
+			}
+			Assert.Contains("played1: 1", screens[1]);
+
+			screens = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament1",
+				"call MenuScreenScript.checkIfNewOrContinueGame", "call MenuScreenScript.newGameClicked", "wait 1", "show"));
+			Assert.Contains("PlayerSelectionScreen", screens[0]);
+			Assert.Contains("Team14: Afghanistan", screens[0]);
+			Assert.Equal("None", player.String("Tournament in Progress"));
+		}
+	
+		static string[] Teams(string screen)
+		{
+			return Regex.Matches(screen, "team\\d+: (.*)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+		}
+
+		[Fact]
+		public void ResultsUpdateThePointsTablesAndKnockOutTheLastTeams()
+		{
+			Player player = new Player().Saved("{}", India);
+			string screen = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament2", 0), "call TournamentScript.nextOpponent",
+				"call TournamentScript.nextOpponent", "show")))[0];
+			Assert.Equal(8, Teams(screen).Distinct().Count());
+			Assert.Equal(2, player.Int("Player Points"));
+			Assert.Equal(2, player.Int("matchesPlayed"));
+
+			player = new Player().Saved("{}", India);
+			screen = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament4", 0), "call TournamentScript.nextOpponent", "show")))[0];
+			Assert.Equal(8, Teams(screen).Distinct().Count());
+
+			player = new Player().Saved("{}", India);
+			var screens = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament1", 0), "call TournamentScript.continueClicked",
+				"call TournamentScript.nextOpponent", "call TournamentScript.nextOpponent", "call TournamentScript.nextOpponent", "show",
+				"call TournamentScript.nextOpponent", "show")));
+			Assert.DoesNotContain("loseScreenPanel", screens[0]);
+			Assert.Contains("loseScreenPanel: You are out of the tournament", screens[1]);
+			Assert.DoesNotContain("matchPlayBtn", screens[1]);
+			Assert.Equal(4, player.Int("Player Points"));
+			Assert.Equal(2, player.Int("currentRound"));
+		}
+
+		[Fact]
+		public void ASemiFinalIsCaptionedSoAfterARelaunch()
+		{
+			Player player = new Player().Saved("{\"currentRound\":2,\"Player Points\":0}", "{\"CountrySelected\":\"India\"," +
+				"\"Tournament in Progress\":\"Tournament2\",\"PlayerTeam\":\"India\",\"Tournament2 2nd Round Opponents\":\"[\\\"Pakistan\\\",\\\"England\\\",\\\"Sri Lanka\\\"]\"," +
+				"\"Opponent Teams Round 2 Points\":\"[0,0,0,0]\"}");
+			string screen = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament2",
+				"call MenuScreenScript.continueClicked", "wait 0.2", "show"))[0];
+
+			Assert.Contains("MatchText: SEMI FINAL", screen);
+			Assert.Contains("Tournament2OpponentTeamText: Pakistan", screen);
+			Assert.Equal(new[] { "England", "India", "Pakistan", "Sri Lanka" }, Teams(screen));
+		}
+	}
+}
