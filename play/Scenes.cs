@@ -14,6 +14,7 @@ public static class Scenes
 		Host.RegisterScene("IntroScene", Intro);
 		Host.RegisterScene("MenuScene", Menu);
 		Host.RegisterScene("ShopScene", Shop);
+		Host.RegisterScene("InGameScene", InGame);
 		Host.RegisterScene("Blank", () => { });
 	}
 
@@ -101,6 +102,14 @@ public static class Scenes
 		};
 
 		Tournaments(visibility, teams, preMatch, bookie);
+
+		GameObject result = Object("WinLoseScreen");
+		visibility.WinScreen_tournament = Label(result, "WinScreen_tournament", "YOU WON THE MATCH").gameObject;
+		Child(visibility.WinScreen_tournament, "coinsEarned", true, typeof(Text), typeof(CoinEarnScript));
+		visibility.trophyPanel = Label(visibility.WinScreen_tournament, "trophyPanel", "TOURNAMENT WON: THE TROPHY IS YOURS").gameObject;
+		visibility.trophyPanel.SetActive(false);
+		visibility.LoseScreen_tournament = Label(result, "LoseScreen_tournament", "YOU LOST THE MATCH").gameObject;
+		visibility.screens = visibility.screens.Append(result).ToArray();
 
 		Object("Challange_data_load", typeof(Challange_data_load));
 		Object("TransitionEffect", typeof(TransitionEffect));
@@ -277,6 +286,81 @@ public static class Scenes
 	static Sprite Flag(string name)
 	{
 		return new Sprite { name = name };
+	}
+
+	/// The match: the object "MatchScript" holds MatchManager, MatchScript and New_Challenge_manager (as BowlerScript
+	/// and MatchManager find them); MatchArt does what the scene's animation clips and colliders do.
+	static void InGame()
+	{
+		GameObject matchObject = Object("MatchScript", typeof(MatchManager), typeof(MatchScript), typeof(New_Challenge_manager));
+		MatchManager match = matchObject.GetComponent<MatchManager>();
+		MatchScript script = matchObject.GetComponent<MatchScript>();
+
+		match.matchUI = Child(matchObject, "matchUI", false);
+		Place(match, match.matchUI, true, "playerTeamText", "scoreText", "wicketText", "currentOver", "opponentTeamText", "opponentScoreText",
+			"opponentWicketText", "reqdRate", "batsmanScoreText", "currentRunText");
+		match.netPracticeUI = Child(matchObject, "netPracticeUI", false);
+		Place(match, match.netPracticeUI, true, "SO_CountryName", "playerRunsNetPracticeText", "SO_Wickets", "netOverText", "SO_Points", "Best_Score",
+			"playerBowlerTypeText");
+		match.RunsPopup = Child(matchObject, "RunsPopup", false, typeof(Text), typeof(Animation)).GetComponent<Text>();
+		Place(match, match.RunsPopup.gameObject, true, "RunsShadow");
+		match.New_over_text = Label(matchObject, "New_over_text", "NEW OVER").transform;
+		match.New_batsman_text = Label(matchObject, "New_batsman_text", "NEW BATSMAN").transform;
+		match.objectiveBar = Child(matchObject, "objectiveBar", false);
+		Place(match, match.objectiveBar, true, "objectiveBarText");
+		match.revivePanel = Label(matchObject, "revivePanel", "Watch a video to revive your last wicket?").gameObject;
+		match.revivePanel.SetActive(false);
+
+		match.matchPauseScreen = match.pausePanel = Child(matchObject, "pausePanel", false);
+		Place(match, match.pausePanel, true, "scorePauseLine1Text", "scorePauseLine2Text", "scorePauseLine3Text", "scorePauseLine4Text",
+			"scorePauseLine5Text", "continueBar", "scoreObjects");
+		match.forfeitMatchPopup = Label(match.pausePanel, "forfeitMatchPopup", "Forfeit this match?").gameObject;
+		match.forfeitMatchPopup.SetActive(false);
+		Place(match, match.pausePanel, false, "storePanel", "earnPowershotPanel");
+		Child(match.pausePanel, "Challenge_pausescreen", true, typeof(Challenge_pausescreen));
+		StoreScript store = Object("StoreScript", typeof(StoreScript)).GetComponent<StoreScript>();
+		store.ShopScreen = match.storePanel.transform;
+		store.power_shot_price = Row<Text>(match.storePanel, "powerShotPrice", 5);
+
+		script.Timer = Child(matchObject, "Timer", false, typeof(Text), typeof(Animation)).GetComponent<Text>();
+		script.RightHandBatsman = Child(matchObject, "RightHandBatsman", false, typeof(Animator), typeof(Batsman)).GetComponent<Animator>();
+		script.LeftHandBatsman = Child(matchObject, "LeftHandBatsman", false, typeof(Animator), typeof(Batsman)).GetComponent<Animator>();
+		Object("bat", typeof(Collider), typeof(CollisionScript));
+		foreach (string side in new[] { "Left", "Straight", "Right" })
+		{
+			ShotButtonScript button = Object(side + "ShotButton", typeof(SpriteRenderer), typeof(Collider2D), typeof(ShotButtonScript)).GetComponent<ShotButtonScript>();
+			button.Action = "Hit" + side + "Shot";
+			button.target = matchObject;
+		}
+
+		BowlerScript bowler = Object("BowlerScript", typeof(BowlerScript)).GetComponent<BowlerScript>();
+		BatsmanSkills skills = Object("BatsmanSkills", typeof(BatsmanSkills)).GetComponent<BatsmanSkills>();
+		ColorScript colors = Object("ColorScript", typeof(ColorScript)).GetComponent<ColorScript>();
+		bowler.bowlerTypes = new GameObject[20];
+		bowler.bowlerAnim = new Animator[20];
+		skills.balls = new GameObject[20];
+		colors.bowler_Body = new SpriteRenderer[20];
+		colors.bowler_Stripes = new SpriteRenderer[20];
+		colors.bowler_Top = new SpriteRenderer[20];
+		for (int i = 0; i < 20; i++)
+		{
+			bowler.bowlerTypes[i] = Child(bowler.gameObject, "bowler" + (i + 1), false, typeof(Animator), typeof(BowlTiming), typeof(BowlerEventScript),
+				typeof(SpriteRenderer));
+			bowler.bowlerAnim[i] = bowler.bowlerTypes[i].GetComponent<Animator>();
+			skills.balls[i] = Child(bowler.bowlerTypes[i], "ball", false, typeof(Collider));
+			colors.bowler_Body[i] = bowler.bowlerTypes[i].GetComponent<SpriteRenderer>();
+			colors.bowler_Stripes[i] = colors.bowler_Top[i] = colors.bowler_Body[i];
+		}
+		bowler.Fielders = Row<Animator>(bowler.gameObject, "fielder", 4);
+		bowler.BowlerNamePopup = Child(bowler.gameObject, "BowlerNamePopup", true, typeof(Animation));
+		Place(bowler, bowler.BowlerNamePopup, true, "BowlerName");
+		colors.BodyColor = colors.StripesColor = colors.TopColor = new Color[countries.Length];
+		colors.BodyColor1 = colors.StripesColor1 = colors.TopColor1 = new Color[franchises.Length];
+		Object("ChangeBG", typeof(ChangeBG)).GetComponent<ChangeBG>().BG = Row<SpriteRenderer>(Object("Backgrounds"), "BG", 2);
+		Object("stumps", typeof(Collider), typeof(BallStumpCollision));
+		Object("EndScreenScript", typeof(EndScreenScript));
+		Object("PowershotAnimation", typeof(PowershotAnimation));
+		Object("MatchArt", typeof(MatchArt));
 	}
 
 	/// The shop, loaded over the menu or on its own: its tabs, and the coaches and bookie on the trainer tab.

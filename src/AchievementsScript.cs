@@ -2,6 +2,17 @@ using UnityEngine;
 
 public class AchievementsScript : MonoBehaviour {
 
+	// Earned in Super Scorer: more than five powershots from one innings, and more than 100 runs
+	public static bool isPowerShotMan, isSuperCentury;
+
+	// The runs scored in all matches count toward the 1000 runs achievement
+	public static void IncrementAchievementRuns(int runs){
+		if (runs > 0) {
+			PlayerPrefs.SetInt ("AchievementRuns", PlayerPrefs.GetInt ("AchievementRuns") + runs);
+			Social.ReportProgress("RUNS_ACHIEVEMENT_ID", Mathf.Min (100, PlayerPrefs.GetInt ("AchievementRuns") / 10f), success => { });
+		}
+	}
+
 	public static void CountChallengesAndSubmit(){
 		int challengesDone = 0;
 		for (int i = 1; i <= 20; i++) {

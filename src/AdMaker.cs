@@ -6,10 +6,14 @@ public class AdMaker : MonoBehaviour
 {
 	public static AdMaker instance;
 	public static bool bCallExitBanner, bExitBannerCallLock;
+	// Which reward the rewarded video that is showing gives
+	public static bool isReviveRewardedVideo;
+	static bool interstitialLoaded;
 
 	const string BannerID = "YOUR_BANNER_AD_UNIT_ID";
 	const string ExitBannerID = "YOUR_EXIT_BANNER_AD_UNIT_ID";
 	const string locationPermission = "android.permission.ACCESS_COARSE_LOCATION";
+	const string RewardedVideoZone = "indiaVsPakistanAndroidVideoReward";
 
 	void Awake ()
 	{
@@ -17,6 +21,7 @@ public class AdMaker : MonoBehaviour
 			instance = this;
 			DontDestroyOnLoad (gameObject);
 			MoPubHelper.CreateBanner (BannerID);
+			UnityAdsHelper._handleFinished = RewardedVideoFinished;
 		} else if (this != instance) {
 			Destroy (gameObject);
 		}
@@ -45,6 +50,37 @@ public class AdMaker : MonoBehaviour
 	public static void ShowInterstitial ()
 	{
 		MoPubHelper.ShowInterstitial ();
+	}
+
+	public static void RequestInterstitialAd ()
+	{
+		MoPubHelper.RequestInterstitial (DeviceCheckScript.isAndroidPhone () ? GameConstants.PhoneInterstitialID : GameConstants.TabInterstitialID, () => interstitialLoaded = true);
+	}
+
+	// Leaving a match shows the interstitial that was loaded for it
+	public void ShowForfeitAd ()
+	{
+		if (interstitialLoaded) {
+			interstitialLoaded = false;
+			ShowInterstitial ();
+		}
+	}
+
+	public void ShowRewardedVideo ()
+	{
+		UnityAdsHelper.ShowAd (RewardedVideoZone, UnityAdsHelper._handleFinished, null, null, null);
+	}
+
+	// A rewarded video watched to the end gives its reward: the revive brings the last batsman back and the match goes on
+	static void RewardedVideoFinished ()
+	{
+		if (isReviveRewardedVideo) {
+			isReviveRewardedVideo = false;
+			MatchManager match = MatchManager.instance;
+			match.yourWickets--;
+			match.wicketText.text = match.yourWickets.ToString ();
+			match.StartCoroutine (match.ToggleRevivePanel (false));
+		}
 	}
 
 	public void ShowDelayedLocationPermissionPopup ()

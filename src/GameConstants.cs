@@ -56,6 +56,27 @@ public static class GameConstants
 	}
 	#endregion
 
+	#region Game modes
+	public static bool isNetPractice;
+	public static bool isNormalMode;
+	public static bool isChallengeMode;
+	// The Super Scorer bowler: the type BowlerScript bowls and the name the match shows
+	public static string CurrentBowler;
+	public static string bowlerType;
+	#endregion
+
+	#region Match state
+	public static int shotNumber;
+	public static string shotTimings;
+	public static int playBallNumber;
+	public static bool isGamePaused;
+	public static bool isMatchForfeited;
+	public static bool isTournamentOver;
+	public static int matchCounter;
+	public static int gameplaysBeforePrizeSignin;
+	public static int NumberOfReviveVideosWatched;
+	#endregion
+
 	#region Session state
 	public static bool isIntroStarted;
 	public static bool isFinalTourneyWon;
@@ -132,6 +153,16 @@ public static class GameConstants
 	public static int MyTeamID;
 	public static int OppTeamId;
 
+	public static string currentOpponent;
+	static readonly string[] countryAbbreviations = { "IND", "AUS", "NZ", "SA", "PAK", "SL", "ENG", "WI", "BAN", "ZIM", "IRE", "UAE", "SCO", "AFG" };
+
+	// The short name the scoreboard shows for the opponent
+	public static string getAbbrevaitedOppTeams ()
+	{
+		int i = System.Array.IndexOf (countries, currentOpponent);
+		return i < 0 ? currentOpponent : countryAbbreviations [i];
+	}
+
 	public static void setOpponentColor (string teamName)
 	{
 		OppCountryID = System.Array.IndexOf (countries, teamName);
@@ -149,6 +180,13 @@ public static class GameConstants
 	#endregion
 
 	#region Store
+	public static bool isBillingSupported = true;
+
+	public static void BillingNotSupported ()
+	{
+		EtceteraAndroid.showToast ("Billing not supported on this device", true);
+	}
+
 	public const int Tour02Coins = 5000;
 	public const int Tour03Coins = 7500;
 	public const int Tour04Coins = 10000;

@@ -3023,7 +3023,7 @@ public class MatchManager : MonoBehaviour
 
 		matchPauseScreen.SetActive(true);
 
-		GameConstants.currentAndPreviousScreen(ScreensEnum.MatchScreen, ScreensEnum.IndiaPakModePauseScreen);
+		GameConstants.currentAndPreviousScreen(ScreensEnum.IndiaPakModePauseScreen, ScreensEnum.MatchScreen);
 	}
 
 	public void ResumeGame()
@@ -3038,7 +3038,7 @@ public class MatchManager : MonoBehaviour
 
 		_isflurrytriggered = true;
 
-		GameConstants.currentAndPreviousScreen(ScreensEnum.IndiaPakModePauseScreen, ScreensEnum.MatchScreen);
+		GameConstants.currentAndPreviousScreen(ScreensEnum.MatchScreen, ScreensEnum.IndiaPakModePauseScreen);
 	}
 
 	public void PauseGameScreenFilter()

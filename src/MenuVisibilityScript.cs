@@ -19,6 +19,9 @@ public class MenuVisibilityScript : MonoBehaviour
 	public GameObject uipPopup;
 	public GameObject unlockMatchPopupBackground;
 
+	// The tournament match's result screen: won or lost, and the trophy when the final is won
+	public GameObject WinScreen_tournament, LoseScreen_tournament, trophyPanel;
+
 	void Awake ()
 	{
 		instance = this;
@@ -26,7 +29,39 @@ public class MenuVisibilityScript : MonoBehaviour
 
 	void Start ()
 	{
+		if (GameConstants.isMatchForfeited && !GameConstants.isNormalMode && !GameConstants.isChallengeMode) {
+			GameConstants.isMatchForfeited = false;
+			loadMenuScreen ();
+			return;
+		}
+		if (GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
+			ShowResult ();
+		}
 		ShowScreen (GameConstants.currentScreen.ToString ());
+	}
+
+	// After a tournament match: its result, and once the final is played the tournament is over (won, its trophy)
+	void ShowResult ()
+	{
+		WinScreen_tournament.SetActive (GameConstants.isWin);
+		LoseScreen_tournament.SetActive (!GameConstants.isWin);
+		if (GameConstants.isTournamentOver) {
+			GameConstants.isTournamentOver = false;
+			string tournament = PlayerPrefs.GetString ("Tournament in Progress");
+			PlayerPrefs.SetString ("Tournament in Progress", "None");
+			if (GameConstants.isWin) {
+				PlayerPrefs.SetInt (tournament + " Unlocked", 2);
+				CareerScript.profileTrophiesWon++;
+				trophyPanel.SetActive (true);
+			}
+		}
+	}
+
+	// The pre-match screen's play button
+	public void LoadMatchScreen ()
+	{
+		GameConstants.currentAndPreviousScreen (ScreensEnum.MatchScreen, GameConstants.currentScreen);
+		Application.LoadLevel ("InGameScene");
 	}
 
 	public void modeSelectionVisibility (string screen)
@@ -45,9 +80,14 @@ public class MenuVisibilityScript : MonoBehaviour
 		}
 	}
 
-	// Back from a match to the tournament in progress: its pre-match screen, rebuilt from what was saved
+	// Back from a match to the tournament in progress: its pre-match screen, rebuilt from what was saved (once the
+	// tournament is over, the tournaments)
 	public void loadMenuScreen ()
 	{
+		if (PlayerPrefs.GetString ("Tournament in Progress") == "None") {
+			modeSelectionVisibility (ScreensEnum.ModeSelectionScreen.ToString ());
+			return;
+		}
 		GameConstants.currentTournament = PlayerPrefs.GetString ("Tournament in Progress");
 		modeSelectionVisibility (ScreensEnum.PreMatchSelectionScreen.ToString ());
 		tournamentScript.loadExistingGame ();

@@ -7,5 +7,14 @@ public enum ScreensEnum
 	PlayerSelectionScreen,
 	OpponentSelectionScreen,
 	PreMatchSelectionScreen,
-	BookieScreen
+	BookieScreen,
+	MatchScreen,
+	WinLoseScreen,
+	IndiaPakModePauseScreen,
+	PauseMenuShopScreen,
+	PauseMenuEarnPowershotScreen,
+	IndiaPakLocationSelectionScreen,
+	IndiaPakMatchSelectionScreen,
+	IndiaPakMatchDetailsScreen,
+	SelectChallengeScreen
 }

@@ -5,6 +5,10 @@ public class TransitionEffect : MonoBehaviour
 {
 	public static TransitionEffect _inst;
 
+	// The India-Pakistan match and the challenge being played
+	public static int currentLvlNum, currentMatchNum;
+	public static int currentChallengeLvlNum, currentChallengeMatchNum;
+
 	public Text matchDescription;
 
 	void Awake ()

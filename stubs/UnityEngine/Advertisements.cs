@@ -4,5 +4,19 @@ namespace UnityEngine.Advertisements
 {
 	public static class Advertisement
 	{
+		public static bool isInitialized
+		{
+			get { return true; }
+		}
+
+		public static bool isShowing
+		{
+			get { return false; }
+		}
+
+		public static bool IsReady(string placementId)
+		{
+			return true;
+		}
 	}
 }

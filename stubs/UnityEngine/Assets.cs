@@ -1,5 +1,8 @@
-// Stand-in for Unity's assets, value types and the components that only keep state here (nothing is drawn
-// or heard): Sprite, AudioClip, Texture, TextAsset, Vector3, Color, AudioSource.
+// Stand-in for Unity's assets, value types and the components that only keep state here (nothing is drawn,
+// animated or heard): Sprite, AudioClip, Texture, TextAsset, Vector2, Vector3, Color, AudioSource, Animator,
+// Animation, SpriteRenderer, Collider.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public class Sprite : Object
@@ -26,6 +29,22 @@ namespace UnityEngine
 		}
 
 		public string text { get; private set; }
+	}
+
+	public struct Vector2
+	{
+		public float x, y;
+
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+
+		public override string ToString()
+		{
+			return "(" + x.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + ", " + y.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + ")";
+		}
 	}
 
 	public struct Vector3
@@ -93,5 +112,58 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip)
 		{
 		}
+	}
+
+	/// Keeps its parameters; the clips they would start are the scene's art.
+	public class Animator : Behaviour
+	{
+		readonly Dictionary<string, int> integers = new Dictionary<string, int>();
+
+		public float speed { get; set; } = 1f;
+
+		public void SetInteger(string name, int value)
+		{
+			integers[name] = value;
+		}
+
+		public int GetInteger(string name)
+		{
+			return integers.TryGetValue(name, out int value) ? value : 0;
+		}
+
+		public void SetTrigger(string name)
+		{
+		}
+	}
+
+	/// A legacy animation: playing or stopped.
+	public class Animation : Behaviour
+	{
+		public bool isPlaying { get; private set; }
+
+		public bool Play()
+		{
+			isPlaying = true;
+			return true;
+		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
+	}
+
+	public class SpriteRenderer : Component
+	{
+		public Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
+		public Sprite sprite { get; set; }
+	}
+
+	public class Collider : Component
+	{
+	}
+
+	public class Collider2D : Behaviour
+	{
 	}
 }

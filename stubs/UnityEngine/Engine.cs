@@ -137,6 +137,26 @@ namespace UnityEngine
 			return (float)Math.Sqrt(f);
 		}
 
+		public static int Clamp(int value, int min, int max)
+		{
+			return Math.Min(Math.Max(value, min), max);
+		}
+
+		public static int Max(int a, int b)
+		{
+			return Math.Max(a, b);
+		}
+
+		public static int Min(int a, int b)
+		{
+			return Math.Min(a, b);
+		}
+
+		public static float Min(float a, float b)
+		{
+			return Math.Min(a, b);
+		}
+
 		public static int CeilToInt(float f)
 		{
 			return (int)Math.Ceiling(f);

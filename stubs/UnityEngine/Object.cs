@@ -315,6 +315,7 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 
 		public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
+		public Vector3 localPosition { get; set; }
 
 		public Transform parent
 		{
@@ -357,5 +358,6 @@ namespace UnityEngine
 
 	public class RectTransform : Transform
 	{
+		public Vector2 anchoredPosition { get; set; }
 	}
 }

@@ -66,4 +66,10 @@ namespace UnityEngine.UI
 	{
 		public string text { get; set; } = "";
 	}
+
+	public class ScrollRect : MonoBehaviour
+	{
+		public float horizontalNormalizedPosition { get; set; }
+		public RectTransform content { get; set; }
+	}
 }

@@ -1,0 +1,4 @@
+public class load_challenge_scores {
+
+	public static int[] _values;
+}
