@@ -213,6 +213,8 @@ public static class Scenes
 		PointsTable(t4.pointsTally1, "row", 8, out t4.Tournament4PointsTeamsObjects, out t4.Tournament4PointsPlayedObjects, out t4.Tournament4PointsPointsObjects);
 		PointsTable(panel, "secondRoundRow", 4, out t4.Tournament4Round2PointsTeamsObjects, out t4.Tournament4Round2PointsPlayedObjects, out t4.Tournament4Round2PointsPointsObjects);
 		Place(t4, panel, true, "Tournament3PlayerText", "SemisTeam1", "SemisTeam2", "SemisTeam3", "SemisTeam4", "FinalTeam1", "FinalTeam2");
+		visibility.premierLoseText = Label(panel, "premierLoseText", "Knocked out! The Premier Knockout starts again from its first match").gameObject;
+		visibility.premierLoseText.SetActive(false);
 	}
 
 	/// A tournament's team grid: toggles named Team1.. with the team's name, in the tournament's order.

@@ -21,6 +21,8 @@ public class MenuVisibilityScript : MonoBehaviour
 
 	// The tournament match's result screen: won or lost, and the trophy when the final is won
 	public GameObject WinScreen_tournament, LoseScreen_tournament, trophyPanel;
+	// The Premier Knockout's pre-match line after a lost match
+	public GameObject premierLoseText;
 
 	void Awake ()
 	{
@@ -89,6 +91,14 @@ public class MenuVisibilityScript : MonoBehaviour
 			return;
 		}
 		GameConstants.currentTournament = PlayerPrefs.GetString ("Tournament in Progress");
+		// The Premier Knockout is sudden death: a lost match sent it back to its first match (MatchManager.Lose), so the
+		// league's opponents start again from the first too
+		if (MatchManager.premier_knockedOUT) {
+			MatchManager.premier_knockedOUT = false;
+			TournamentScript.currentTeam = 0;
+		}
+		premierLoseText.SetActive (MatchManager.premier_lose_text_show);
+		MatchManager.premier_lose_text_show = false;
 		modeSelectionVisibility (ScreensEnum.PreMatchSelectionScreen.ToString ());
 		tournamentScript.loadExistingGame ();
 	}

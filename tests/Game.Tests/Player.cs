@@ -34,8 +34,7 @@ namespace Game.Tests
 			return this;
 		}
 
-		/// Runs one launch with the given command lines and returns what it printed.
-		public string Run(params string[] commands)
+		Process Launch()
 		{
 			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Play.dll"))
 			{
@@ -47,13 +46,82 @@ namespace Game.Tests
 			{
 				start.Environment[s.Key] = s.Value;
 			}
-			using (Process p = Process.Start(start))
+			return Process.Start(start);
+		}
+
+		/// Runs one launch with the given command lines and returns what it printed.
+		public string Run(params string[] commands)
+		{
+			using (Process p = Launch())
 			{
 				p.StandardInput.Write(string.Join("\n", commands) + "\n");
 				p.StandardInput.Close();
 				string output = p.StandardOutput.ReadToEnd();
 				p.WaitForExit();
 				return output;
+			}
+		}
+
+		/// Starts a launch that is played a step at a time, as a player who watches the screen.
+		public Session Start()
+		{
+			return new Session(Launch());
+		}
+
+		public class Session : IDisposable
+		{
+			readonly Process process;
+
+			public Session(Process process)
+			{
+				this.process = process;
+			}
+
+			/// Runs the commands, then `show`, and returns that screen.
+			public string Show(params string[] commands)
+			{
+				foreach (string command in commands)
+				{
+					process.StandardInput.WriteLine(command);
+				}
+				process.StandardInput.WriteLine("show");
+				process.StandardInput.Flush();
+				string screen = null;
+				for (string line; (line = process.StandardOutput.ReadLine()) != null;)
+				{
+					if (line == "--- screen ---")
+					{
+						screen = "";
+					}
+					else if (line == "---" && screen != null)
+					{
+						return screen;
+					}
+					else if (screen != null)
+					{
+						screen += line + "\n";
+					}
+				}
+				return screen ?? "";
+			}
+
+			/// Runs the command until the screen shows the text, and returns that screen.
+			public string Until(string text, string command, int most = 1000)
+			{
+				string screen = Show(command);
+				for (int i = 0; i < most && !screen.Contains(text); i++)
+				{
+					screen = Show(command);
+				}
+				return screen;
+			}
+
+			public void Dispose()
+			{
+				process.StandardInput.Close();
+				process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				process.Dispose();
 			}
 		}
 

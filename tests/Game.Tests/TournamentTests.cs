@@ -9,7 +9,7 @@ namespace Game.Tests
 		const string India = "{\"CountrySelected\":\"India\"}";
 
 		/// Chooses the tournament and the team (the grid's n-th), as the card and the team buttons do.
-		static string[] Start(string tournament, int team)
+		internal static string[] Start(string tournament, int team)
 		{
 			string script = tournament == "Tournament4" ? "Tournament4Script1" : tournament + "Script";
 			return new[] { "call MenuScreenScript.tournamentSelected " + tournament, "call MenuScreenScript.checkIfNewOrContinueGame",
@@ -17,7 +17,7 @@ namespace Game.Tests
 				"call TournamentScript.continueClicked" };
 		}
 
-		static string[] Then(string[] first, params string[] more)
+		internal static string[] Then(string[] first, params string[] more)
 		{
 			return first.Concat(more).ToArray();
 		}
@@ -104,18 +104,37 @@ namespace Game.Tests
 			Assert.Equal(1200, player.Int("totalUserCoins"));
 		}
 
+		/// Plays the match from the pre-match screen without a shot, loses it, and goes on (the result screen's next).
+		internal static string LoseAMatch(Player.Session session)
+		{
+			session.Show("call MenuVisibilityScript.LoadMatchScreen");
+			session.Until("LoseScreen_tournament", "wait 5");
+			return session.Show("call MenuVisibilityScript.loadMenuScreen", "call TournamentScript.nextOpponent");
+		}
+
+		static string[] Teams(string screen)
+		{
+			return Regex.Matches(screen, "team\\d+: (.*)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+		}
+
 		[Fact]
 		public void TournamentInProgressIsDiscardedOrContinuedAfterARelaunch()
 		{
 			Player player = new Player().Saved("{}", India);
-			string first = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament3", 3), "call TournamentScript.nextOpponent", "show")))[0];
+			string first;
+			using (Player.Session session = player.Start())
+			{
+				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament3", 3)).ToArray());
+				first = LoseAMatch(session);
+			}
 			var screens = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament1",
 				"call MenuScreenScript.checkIfNewOrContinueGame", "show", "call MenuScreenScript.continueClicked", "show"));
 
 			Assert.Contains("progressText: Champions Cup Tournament in progress. \nWould you like to discard it?", screens[0]);
 			Assert.Contains("PreMatchSelectionScreen", screens[1]);
 			Assert.DoesNotContain("progressPopup", screens[1]);
-			foreach (string line in new[] { "Tournament3OpponentTeamText", "team1", "points1", "played1" })
+			Assert.Equal(Teams(first), Teams(screens[1]));
+			foreach (string line in new[] { "Tournament3OpponentTeamText", "points1", "played1" })
 			{
 				Assert.Equal(Regex.Match(first, line + ": .*").Value, Regex.Match(screens[1], line + ": .*").Value);
 			}
@@ -127,35 +146,56 @@ namespace Game.Tests
 			Assert.Contains("Team14: Afghanistan", screens[0]);
 			Assert.Equal("None", player.String("Tournament in Progress"));
 		}
-	
-		static string[] Teams(string screen)
-		{
-			return Regex.Matches(screen, "team\\d+: (.*)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
-		}
 
 		[Fact]
-		public void ResultsUpdateThePointsTablesAndKnockOutTheLastTeams()
+		public void LostMatchesUpdateThePointsTablesAndKnockOutTheLastTeams()
 		{
 			Player player = new Player().Saved("{}", India);
-			string screen = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament2", 0), "call TournamentScript.nextOpponent",
-				"call TournamentScript.nextOpponent", "show")))[0];
-			Assert.Equal(8, Teams(screen).Distinct().Count());
+			using (Player.Session session = player.Start())
+			{
+				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament2", 0)).ToArray());
+				LoseAMatch(session);
+				Assert.Equal(8, Teams(LoseAMatch(session)).Distinct().Count());
+			}
 			Assert.Equal(2, player.Int("Player Points"));
 			Assert.Equal(2, player.Int("matchesPlayed"));
 
 			player = new Player().Saved("{}", India);
-			screen = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament4", 0), "call TournamentScript.nextOpponent", "show")))[0];
-			Assert.Equal(8, Teams(screen).Distinct().Count());
-
-			player = new Player().Saved("{}", India);
-			var screens = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament1", 0), "call TournamentScript.continueClicked",
-				"call TournamentScript.nextOpponent", "call TournamentScript.nextOpponent", "call TournamentScript.nextOpponent", "show",
-				"call TournamentScript.nextOpponent", "show")));
-			Assert.DoesNotContain("loseScreenPanel", screens[0]);
-			Assert.Contains("loseScreenPanel: You are out of the tournament", screens[1]);
-			Assert.DoesNotContain("matchPlayBtn", screens[1]);
+			using (Player.Session session = player.Start())
+			{
+				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament1", 0)).Concat(new[] { "call TournamentScript.continueClicked" }).ToArray());
+				for (int i = 0; i < 3; i++)
+				{
+					Assert.DoesNotContain("loseScreenPanel", LoseAMatch(session));
+				}
+				string screen = LoseAMatch(session);
+				Assert.Contains("loseScreenPanel: You are out of the tournament", screen);
+				Assert.DoesNotContain("matchPlayBtn", screen);
+			}
 			Assert.Equal(4, player.Int("Player Points"));
 			Assert.Equal(2, player.Int("currentRound"));
+		}
+
+		[Fact]
+		public void APremierKnockoutLossSendsItBackToItsFirstMatch()
+		{
+			Player player = new Player().Saved("{\"currentRound\":2,\"matchesPlayed\":1,\"Player Points\":9}", "{\"CountrySelected\":\"India\"," +
+				"\"Tournament in Progress\":\"Tournament4\",\"PlayerTeam\":\"Delhi Fighters\",\"Current Tournament Teams\":\"[\\\"Punjab Lions\\\",\\\"Chennai Strikers\\\"," +
+				"\\\"Kolkata Wildcats\\\",\\\"Mumbai Champions\\\",\\\"Rajasthan Warriors\\\",\\\"Bangalore Blasters\\\",\\\"Hyderabad Heroes\\\"]\"," +
+				"\"Opponent Teams Points\":\"[3,3,3,3,3,3,3]\"}");
+			string screen;
+			using (Player.Session session = player.Start())
+			{
+				Assert.Contains("MatchText: QUALIFIER 2", session.Show("call IntroScript.StartGame", "wait 1", "call MenuScreenScript.tournamentSelected Tournament4",
+					"call MenuScreenScript.continueClicked"));
+				screen = LoseAMatch(session);
+			}
+			Assert.Contains("premierLoseText: Knocked out!", screen);
+			Assert.Contains("MatchText: QUALIFIER 1", screen);
+			Assert.Contains("Tournament4OpponentTeamText: Chennai Strikers", screen);
+			Assert.Equal(1, player.Int("currentRound"));
+			Assert.Equal(1, player.Int("matchesPlayed"));
+			Assert.StartsWith("[6,", player.String("Opponent Teams Points"));
 		}
 
 		[Fact]
