@@ -68,7 +68,7 @@ public static class Program
 	}
 
 	/// What a tapped button does: the public method on the active component of that class, or on the object of
-	/// that name.
+	/// that name; `<object>.SetActive <bool>` shows or hides an active object, as a button wired to it does.
 	static void Call(string target, string argument)
 	{
 		int dot = target.LastIndexOf('.');
@@ -95,6 +95,12 @@ public static class Program
 				}
 				return;
 			}
+		}
+		GameObject named = GameObject.Find(owner);
+		if (named != null && method == "SetActive" && argument != null)
+		{
+			named.SetActive(bool.Parse(argument));
+			return;
 		}
 		Console.WriteLine("nothing active answers " + target);
 	}

@@ -112,7 +112,7 @@ public static class Scenes
 		visibility.screens = visibility.screens.Append(result).ToArray();
 
 		Object("Challange_data_load", typeof(Challange_data_load));
-		Object("TransitionEffect", typeof(TransitionEffect));
+		IndiaPakistan(visibility, Object("TransitionEffect", typeof(TransitionEffect)).GetComponent<TransitionEffect>());
 		Object("SendEmailData", typeof(SendEmailData));
 		Object("SuperScorer_team_selection", typeof(SuperScorer_team_selection));
 		foreach (GameObject screen in screens)
@@ -215,6 +215,80 @@ public static class Scenes
 		Place(t4, panel, true, "Tournament3PlayerText", "SemisTeam1", "SemisTeam2", "SemisTeam3", "SemisTeam4", "FinalTeam1", "FinalTeam2");
 		visibility.premierLoseText = Label(panel, "premierLoseText", "Knocked out! The Premier Knockout starts again from its first match").gameObject;
 		visibility.premierLoseText.SetActive(false);
+	}
+
+	static readonly string[] regions = { "INDIA", "PAKISTAN", "CANADA", "U.A.E", "REST OF THE WORLD", "WORLD CUP" };
+	static readonly int[] regionMatches = { 16, 21, 16, 23, 18, 6 };
+	static readonly int[] regionStars = { 0, 15, 35, 55, 80, 110 };
+
+	/// The India-Pakistan matches (six regions, a LevelMatch a match), their details screen and the challenges.
+	static void IndiaPakistan(MenuVisibilityScript visibility, TransitionEffect transition)
+	{
+		Object("load_challenge_scores", typeof(load_challenge_scores));
+		for (int level = 1; level <= 6; level++)
+		{
+			Object("Challange_level_" + level, Type.GetType("Challange_level_" + level + ", Game"));
+		}
+		GameObject locations = Object("IndiaPakLocationSelectionScreen", typeof(ScrollRect));
+		GameObject matchList = Object("IndiaPakMatchSelectionScreen", typeof(ScrollRect), typeof(ScrollSnap));
+		GameObject details = Object("IndiaPakMatchDetailsScreen");
+		GameObject challenges = Object("SelectChallengeScreen");
+		visibility.screens = visibility.screens.Concat(new[] { locations, matchList, details, challenges }).ToArray();
+		visibility.indiaPakMatchSelectionScreen = matchList;
+		visibility.indiaPakMatchDetailsScreen = details;
+		visibility.mainCaptionBar = Object("mainCaptionBar", typeof(Animator));
+		Child(visibility.mainCaptionBar, "caption", true, typeof(Text));
+		visibility.starsCollectedBar = Object("starsCollectedBar", typeof(Text));
+		visibility.backBtn = Object("backBtn", typeof(Animator));
+		visibility.unlockMatchPopupBackground = Object("unlockMatchPopupBackground");
+		visibility.unlockPopup = Label(visibility.unlockMatchPopupBackground, "unlockPopup", "").gameObject;
+		visibility.uipButton = Label(visibility.unlockPopup, "uipButton", "BUY").gameObject;
+		visibility.uipPopup = visibility.unlockPopup;
+		StoreScript store = visibility.unlockPopup.AddComponent<StoreScript>();
+		store.power_shot_price = Row<Text>(Child(visibility.unlockPopup, "prices", false), "price", 5);
+		visibility.unlockMatchPopupBackground.SetActive(false);
+
+		visibility.regionMatches = new GameObject[6];
+		for (int r = 1; r <= 6; r++)
+		{
+			MatchLocation location = Label(locations, "location" + r, regions[r - 1]).gameObject.AddComponent<MatchLocation>();
+			location.locationNum = r;
+			location.starsRequiredToUnlock = regionStars[r - 1];
+			location.locationLock = Label(location.gameObject, "locationLock", "LOCKED").gameObject;
+			location.playText = Label(location.gameObject, "playText", "PLAY").gameObject;
+			location.playText.SetActive(false);
+			location.matchSelectionPanel = matchList;
+			location.locationSelectionPanel = locations;
+			location.matchSelectionPanelScrollRect = matchList.GetComponent<ScrollRect>();
+			location.myLocationMatches = visibility.regionMatches[r - 1] = Child(matchList, "region" + r, false, typeof(RectTransform));
+			location.matchTargetRect = location.myLocationMatches.GetComponent<RectTransform>();
+			for (int m = 1; m <= regionMatches[r - 1]; m++)
+			{
+				LevelMatch match = Label(location.myLocationMatches, "match" + m, "MATCH " + m).gameObject.AddComponent<LevelMatch>();
+				match.gameObject.AddComponent<Button>();
+				match.matchNum = m;
+				match.matchRegion = r;
+				Child(match.gameObject, "button", true, typeof(Image));
+				match.stars = Child(match.gameObject, "stars", false);
+				match.myStars = Row<Image>(match.stars, "star", 3);
+				Child(match.gameObject, "name", true, typeof(Text));
+				Child(match.gameObject, "title", true);
+				match.lockedStars = Child(match.gameObject, "lockedStars", true);
+				Child(match.lockedStars, "lockIcon", true);
+				Child(match.lockedStars, "starsNeeded", true, typeof(Text));
+			}
+		}
+		Place(transition, details, true, "matchDescriptionTitle", "matchDescription");
+		Label(details, "playButton", "PLAY");
+		for (int level = 1; level <= 5; level++)
+		{
+			Label(challenges, "level" + level, "CHALLENGES " + (level * 10 - 9) + " TO " + level * 10);
+		}
+
+		Challenge_win_lose_screen result = Object("Challenge_win_lose_screen", typeof(Challenge_win_lose_screen)).GetComponent<Challenge_win_lose_screen>();
+		result.new_challenge_win_lose_screen = Child(result.gameObject, "new_challenge_win_lose_screen", false);
+		Place(result, result.new_challenge_win_lose_screen, true, "resultText");
+		Label(result.new_challenge_win_lose_screen, "retry", "RETRY");
 	}
 
 	/// A tournament's team grid: toggles named Team1.. with the team's name, in the tournament's order.
@@ -361,6 +435,10 @@ public static class Scenes
 		Object("ChangeBG", typeof(ChangeBG)).GetComponent<ChangeBG>().BG = Row<SpriteRenderer>(Object("Backgrounds"), "BG", 2);
 		Object("stumps", typeof(Collider), typeof(BallStumpCollision));
 		Object("EndScreenScript", typeof(EndScreenScript));
+		ScreenFilter filter = Object("ScreenFilter", typeof(ScreenFilter)).GetComponent<ScreenFilter>();
+		filter.filterPanel = Label(filter.gameObject, "filterPanel", "The old-footage look of the match's year").gameObject;
+		filter.filterPanel.SetActive(false);
+		Place(filter, filter.filterPanel, true, "yearText");
 		Object("PowershotAnimation", typeof(PowershotAnimation));
 		Object("MatchArt", typeof(MatchArt));
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using System;
 
 public class MenuVisibilityScript : MonoBehaviour
@@ -24,6 +25,14 @@ public class MenuVisibilityScript : MonoBehaviour
 	// The Premier Knockout's pre-match line after a lost match
 	public GameObject premierLoseText;
 
+	// India-Pakistan: the caption and stars bars, each region's match list, the match details and the unlock popup
+	public GameObject mainCaptionBar, starsCollectedBar;
+	public GameObject indiaPakMatchSelectionScreen, indiaPakMatchDetailsScreen;
+	public GameObject[] regionMatches;
+	public GameObject unlockPopup, uipButton;
+	public static int uipTextNum;
+	static readonly string[] regionNames = { "INDIA", "PAKISTAN", "CANADA", "U.A.E", "THE REST OF THE WORLD", "THE WORLD CUP" };
+
 	void Awake ()
 	{
 		instance = this;
@@ -31,13 +40,27 @@ public class MenuVisibilityScript : MonoBehaviour
 
 	void Start ()
 	{
-		if (GameConstants.isMatchForfeited && !GameConstants.isNormalMode && !GameConstants.isChallengeMode) {
+		if (GameConstants.isMatchForfeited) {
 			GameConstants.isMatchForfeited = false;
-			loadMenuScreen ();
-			return;
+			if (!GameConstants.isNormalMode && !GameConstants.isChallengeMode) {
+				loadMenuScreen ();
+				return;
+			}
 		}
-		if (GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
+		// Back from an India-Pakistan match or challenge: its list, with the result over it
+		bool indiaPak = GameConstants.isNormalMode || GameConstants.isChallengeMode;
+		if (indiaPak && (Challenge_pausescreen.back_from_challenge || GameConstants.currentScreen == ScreensEnum.WinLoseScreen)) {
+			Challenge_pausescreen.back_from_challenge = false;
+			if (GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
+				Challenge_win_lose_screen.instance.ShowResult ();
+			}
+			GameConstants.currentAndPreviousScreen (GameConstants.isChallengeMode ? ScreensEnum.SelectChallengeScreen : ScreensEnum.IndiaPakMatchSelectionScreen, ScreensEnum.MatchScreen);
+		} else if (GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
 			ShowResult ();
+		}
+		// Home from a match's pause screen: the modes
+		if (Array.Find (screens, s => s.name == GameConstants.currentScreen.ToString ()) == null) {
+			GameConstants.currentAndPreviousScreen (ScreensEnum.ModeSelectionScreen, GameConstants.currentScreen);
 		}
 		ShowScreen (GameConstants.currentScreen.ToString ());
 	}
@@ -75,6 +98,7 @@ public class MenuVisibilityScript : MonoBehaviour
 	// The pre-match screen; coming from the tournaments (the discard popup's continue) it is rebuilt from the tournament in progress
 	public void preMatchScreenVisiblity ()
 	{
+		GameConstants.isNormalMode = GameConstants.isChallengeMode = GameConstants.isNetPractice = false;
 		if (GameConstants.currentScreen == ScreensEnum.ModeSelectionScreen) {
 			loadMenuScreen ();
 		} else {
@@ -91,6 +115,7 @@ public class MenuVisibilityScript : MonoBehaviour
 			return;
 		}
 		GameConstants.currentTournament = PlayerPrefs.GetString ("Tournament in Progress");
+		GameConstants.isNormalMode = GameConstants.isChallengeMode = GameConstants.isNetPractice = false;
 		// The Premier Knockout is sudden death: a lost match sent it back to its first match (MatchManager.Lose), so the
 		// league's opponents start again from the first too
 		if (MatchManager.premier_knockedOUT) {
@@ -103,8 +128,36 @@ public class MenuVisibilityScript : MonoBehaviour
 		tournamentScript.loadExistingGame ();
 	}
 
+	public void SetCaptionText ()
+	{
+		string caption = "SELECT A LOCATION";
+		if (GameConstants.currentScreen == ScreensEnum.IndiaPakMatchSelectionScreen) {
+			caption = "SELECT A MATCH";
+		} else if (GameConstants.currentScreen == ScreensEnum.IndiaPakMatchDetailsScreen) {
+			caption = "MATCH DETAILS";
+		}
+		mainCaptionBar.GetComponentInChildren<Text> ().text = caption;
+	}
+
+	// The unlock popup: a region (1 to 6) by stars or by purchase, or a match of a region (7 to 12) by that region's stars
+	public void SetPopupText (int num, int stars)
+	{
+		unlockPopup.GetComponentInChildren<Text> ().text = num <= 6
+			? "Collect " + stars + " stars to unlock the matches in " + regionNames [num - 1] + ", or buy them"
+			: "Collect " + stars + " stars in " + regionNames [num - 7] + " to unlock this match";
+	}
+
 	void ShowScreen (string screen)
 	{
+		if (screen == ScreensEnum.IndiaPakMatchSelectionScreen.ToString ()) {
+			for (int i = 0; i < regionMatches.Length; i++) {
+				regionMatches [i].SetActive (i == MatchLocation.selectedLocation - 1);
+			}
+		}
+		bool regions = screen == ScreensEnum.IndiaPakLocationSelectionScreen.ToString () || screen == ScreensEnum.IndiaPakMatchSelectionScreen.ToString ();
+		starsCollectedBar.SetActive (regions);
+		starsCollectedBar.GetComponent<Text> ().text = New_Challenge_manager.indiaPakTotalStars + " STARS";
+		mainCaptionBar.SetActive (regions || screen == ScreensEnum.IndiaPakMatchDetailsScreen.ToString ());
 		foreach (GameObject s in screens) {
 			s.SetActive (s.name == screen);
 			for (int i = 0; i < s.transform.childCount; i++) {
@@ -113,6 +166,9 @@ public class MenuVisibilityScript : MonoBehaviour
 					panel.SetActive (panel.name == GameConstants.currentTournament);
 				}
 			}
+		}
+		if (mainCaptionBar.activeSelf) {
+			SetCaptionText ();
 		}
 	}
 }

@@ -1,5 +1,35 @@
-// Stand-in for Unity's UI components (UnityEngine.UI): they keep their state (text, sprite,
-// colour, interactable); play/'s `show` prints what they hold.
+// Stand-in for Unity's UI components (UnityEngine.UI) and events (UnityEngine.Events): they keep their state (text,
+// sprite, colour, interactable, click listeners); play/'s `show` prints what they hold.
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+
+	public class UnityEvent
+	{
+		readonly List<UnityAction> listeners = new List<UnityAction>();
+
+		public void AddListener(UnityAction call)
+		{
+			listeners.Add(call);
+		}
+
+		public void RemoveListener(UnityAction call)
+		{
+			listeners.Remove(call);
+		}
+
+		public void Invoke()
+		{
+			foreach (UnityAction call in listeners.ToArray())
+			{
+				call();
+			}
+		}
+	}
+}
+
 namespace UnityEngine.UI
 {
 	public class Graphic : MonoBehaviour
@@ -50,6 +80,11 @@ namespace UnityEngine.UI
 
 	public class Button : Selectable
 	{
+		public class ButtonClickedEvent : Events.UnityEvent
+		{
+		}
+
+		public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
 	}
 
 	public class Toggle : Selectable

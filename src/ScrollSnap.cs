@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+// The match list scrolls a match a page: a newly chosen region's list starts at its first match, and coming back
+// from a match's details it is where it was (LevelMatch keeps the position).
+public class ScrollSnap : MonoBehaviour {
+
+	public static ScrollSnap instance;
+	public static float horizontalNormalisedPosition;
+
+	static readonly int[] matchesInRegion = { 16, 21, 16, 23, 18, 6 };
+	int panelCount = 1;
+
+	void Awake () {
+		instance = this;
+	}
+
+	void OnEnable () {
+		float pages = Mathf.Max (1, panelCount - 1);
+		GetComponent<ScrollRect> ().horizontalNormalizedPosition = Mathf.Round (horizontalNormalisedPosition * pages) / pages;
+	}
+
+	public void SetPanelCount () {
+		panelCount = matchesInRegion [MatchLocation.selectedLocation - 1];
+		horizontalNormalisedPosition = 0f;
+	}
+}
