@@ -109,12 +109,30 @@ public static class Scenes
 		visibility.trophyPanel = Label(visibility.WinScreen_tournament, "trophyPanel", "TOURNAMENT WON: THE TROPHY IS YOURS").gameObject;
 		visibility.trophyPanel.SetActive(false);
 		visibility.LoseScreen_tournament = Label(result, "LoseScreen_tournament", "YOU LOST THE MATCH").gameObject;
-		visibility.screens = visibility.screens.Append(result).ToArray();
+		visibility.WinScreen_tournament.SetActive(false);
+		visibility.LoseScreen_tournament.SetActive(false);
 
 		Object("Challange_data_load", typeof(Challange_data_load));
-		IndiaPakistan(visibility, Object("TransitionEffect", typeof(TransitionEffect)).GetComponent<TransitionEffect>());
+		Challenge_win_lose_screen challengeResult = IndiaPakistan(visibility, Object("TransitionEffect", typeof(TransitionEffect)).GetComponent<TransitionEffect>());
 		Object("SendEmailData", typeof(SendEmailData));
-		Object("SuperScorer_team_selection", typeof(SuperScorer_team_selection));
+
+		GameObject superScorer = Object("SuperScorerScreen");
+		SuperScorer_team_selection selection = Object("SuperScorer_team_selection", typeof(SuperScorer_team_selection)).GetComponent<SuperScorer_team_selection>();
+		Place(selection, superScorer, true, "oversText", "countryText", "bowlerText");
+		Label(superScorer, "playButton", "PLAY");
+		selection.finalScreen = Child(result, "SuperOverScreen", false);
+		Place(selection, selection.finalScreen, true, "finalRunsText", "finalPointsText", "highScoreText");
+		GameObject impresSelector = Object("ImpresSelector");
+		Label(impresSelector, "matches", "INDIA-PAKISTAN MATCHES");
+		Label(impresSelector, "challenges", "CHALLENGES");
+		visibility.screens = visibility.screens.Concat(new[] { result, superScorer, impresSelector }).ToArray();
+
+		BackButton back = Object("BackButton", typeof(BackButton)).GetComponent<BackButton>();
+		back.WinScreen_tournament = visibility.WinScreen_tournament;
+		back.LoseScreen_tournament = visibility.LoseScreen_tournament;
+		back.SuperOverScreen = selection.finalScreen;
+		back.ChallengeOverScreen = challengeResult.new_challenge_win_lose_screen;
+		back._tour = visibility.tournamentScript;
 		foreach (GameObject screen in screens)
 		{
 			screen.SetActive(false);
@@ -222,7 +240,7 @@ public static class Scenes
 	static readonly int[] regionStars = { 0, 15, 35, 55, 80, 110 };
 
 	/// The India-Pakistan matches (six regions, a LevelMatch a match), their details screen and the challenges.
-	static void IndiaPakistan(MenuVisibilityScript visibility, TransitionEffect transition)
+	static Challenge_win_lose_screen IndiaPakistan(MenuVisibilityScript visibility, TransitionEffect transition)
 	{
 		Object("load_challenge_scores", typeof(load_challenge_scores));
 		for (int level = 1; level <= 6; level++)
@@ -289,6 +307,7 @@ public static class Scenes
 		result.new_challenge_win_lose_screen = Child(result.gameObject, "new_challenge_win_lose_screen", false);
 		Place(result, result.new_challenge_win_lose_screen, true, "resultText");
 		Label(result.new_challenge_win_lose_screen, "retry", "RETRY");
+		return result;
 	}
 
 	/// A tournament's team grid: toggles named Team1.. with the team's name, in the tournament's order.
@@ -435,6 +454,21 @@ public static class Scenes
 		Object("ChangeBG", typeof(ChangeBG)).GetComponent<ChangeBG>().BG = Row<SpriteRenderer>(Object("Backgrounds"), "BG", 2);
 		Object("stumps", typeof(Collider), typeof(BallStumpCollision));
 		Object("EndScreenScript", typeof(EndScreenScript));
+
+		// Super Scorer: the three point boards (their colliders named as Board_points knows them) and the hit ball
+		SpriteAnimation boards = Object("SpriteAnimation", typeof(SpriteAnimation)).GetComponent<SpriteAnimation>();
+		script.left_board = Object("Screen_Left", typeof(Collider), typeof(Image));
+		script.center_board = Object("Screen_Center", typeof(Collider), typeof(Image));
+		script.right_board = Object("Screen_Right", typeof(Collider), typeof(Image));
+		boards.left_board_img = script.left_board.GetComponent<Image>();
+		boards.center_board_img = script.center_board.GetComponent<Image>();
+		boards.right_board_img = script.right_board.GetComponent<Image>();
+		boards.pointSprites = new[] { Flag("points5"), Flag("points10"), Flag("points15") };
+		Board_points hitBall = Object("hitBall", typeof(Collider), typeof(Board_points)).GetComponent<Board_points>();
+		hitBall.screen_board_points = Child(hitBall.gameObject, "screen_board_points", false);
+		Place(hitBall, hitBall.screen_board_points, true, "On_screen_board_points", "On_screen_board_points_shadow");
+		SettingsScript sound = Child(match.pausePanel, "SettingsScript", true, typeof(SettingsScript)).GetComponent<SettingsScript>();
+		sound.countryTicks = Children(sound.gameObject, "IndiaTick", "PakistanTick");
 		ScreenFilter filter = Object("ScreenFilter", typeof(ScreenFilter)).GetComponent<ScreenFilter>();
 		filter.filterPanel = Label(filter.gameObject, "filterPanel", "The old-footage look of the match's year").gameObject;
 		filter.filterPanel.SetActive(false);

@@ -6,7 +6,7 @@ public class MenuVisibilityScript : MonoBehaviour
 {
 	public static MenuVisibilityScript instance;
 
-	// The menu's screens, each named as its ScreensEnum value; a screen's children named "Tournament1".."Tournament4"
+	// The menu's screens, named as their ScreensEnum value where the flow has one; a screen's children named "Tournament1".."Tournament4"
 	// are that tournament's panels, of which only the current tournament's is shown
 	public GameObject[] screens;
 	static readonly string[] tournaments = { "Tournament1", "Tournament2", "Tournament3", "Tournament4" };
@@ -55,6 +55,8 @@ public class MenuVisibilityScript : MonoBehaviour
 				Challenge_win_lose_screen.instance.ShowResult ();
 			}
 			GameConstants.currentAndPreviousScreen (GameConstants.isChallengeMode ? ScreensEnum.SelectChallengeScreen : ScreensEnum.IndiaPakMatchSelectionScreen, ScreensEnum.MatchScreen);
+		} else if (GameConstants.isNetPractice && GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
+			SuperScorer_team_selection._inst.ShowFinalScreen ();
 		} else if (GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
 			ShowResult ();
 		}
@@ -63,6 +65,16 @@ public class MenuVisibilityScript : MonoBehaviour
 			GameConstants.currentAndPreviousScreen (ScreensEnum.ModeSelectionScreen, GameConstants.currentScreen);
 		}
 		ShowScreen (GameConstants.currentScreen.ToString ());
+	}
+
+	// Home from Super Scorer (its final screen, or its pause screen as the match is left): the menu
+	void Update ()
+	{
+		if (SettingsScript.FromtheNetPractice) {
+			SettingsScript.FromtheNetPractice = false;
+			SuperScorer_team_selection._inst.finalScreen.SetActive (false);
+			modeSelectionVisibility (ScreensEnum.ModeSelectionScreen.ToString ());
+		}
 	}
 
 	// After a tournament match: its result, and once the final is played the tournament is over (won, its trophy)
@@ -89,9 +101,13 @@ public class MenuVisibilityScript : MonoBehaviour
 		Application.LoadLevel ("InGameScene");
 	}
 
+	// A screen by its object's name; those of the menu's flow are also its ScreensEnum value
 	public void modeSelectionVisibility (string screen)
 	{
-		GameConstants.currentAndPreviousScreen ((ScreensEnum)Enum.Parse (typeof(ScreensEnum), screen), GameConstants.currentScreen);
+		ScreensEnum current;
+		if (Enum.TryParse (screen, out current)) {
+			GameConstants.currentAndPreviousScreen (current, GameConstants.currentScreen);
+		}
 		ShowScreen (screen);
 	}
 
