@@ -111,6 +111,7 @@ public static class Scenes
 		visibility.LoseScreen_tournament = Label(result, "LoseScreen_tournament", "YOU LOST THE MATCH").gameObject;
 		visibility.WinScreen_tournament.SetActive(false);
 		visibility.LoseScreen_tournament.SetActive(false);
+		result.AddComponent<StoreScript>().power_shot_price = Row<Text>(Child(result, "prices", false), "price", 5);
 
 		Object("Challange_data_load", typeof(Challange_data_load));
 		Challenge_win_lose_screen challengeResult = IndiaPakistan(visibility, Object("TransitionEffect", typeof(TransitionEffect)).GetComponent<TransitionEffect>());
@@ -477,16 +478,33 @@ public static class Scenes
 		Object("MatchArt", typeof(MatchArt));
 	}
 
-	/// The shop, loaded over the menu or on its own: its tabs, and the coaches and bookie on the trainer tab.
+	/// The shop, loaded over the menu or on its own: the coins (with the free coins and their timer), the powershots
+	/// (with the daily video) and the coaches.
 	static void Shop()
 	{
-		GameObject store = Child(Object("ShopScene"), "StoreScript", true, typeof(StoreVisibilityScript));
-		StoreVisibilityScript visibility = store.GetComponent<StoreVisibilityScript>();
-		Place(visibility, store, false, "coinScreen", "powershotScreen", "trainerScreen", "tab1Object", "tab2Object", "tab3Object");
+		GameObject storeObject = Child(Object("ShopScene"), "StoreScript", true, typeof(StoreScript), typeof(StoreVisibilityScript));
+		StoreVisibilityScript visibility = storeObject.GetComponent<StoreVisibilityScript>();
+		StoreScript store = storeObject.GetComponent<StoreScript>();
+		Place(visibility, storeObject, false, "coinScreen", "powershotScreen", "trainerScreen", "tab1Object", "tab2Object", "tab3Object");
 		Place(visibility, visibility.trainerScreen, false, "battingPanel", "bowlingPanel");
 		TrainerPopUpScript trainer = Child(visibility.trainerScreen, "TrainerPopUpScript", true, typeof(TrainerPopUpScript)).GetComponent<TrainerPopUpScript>();
 		trainer.popUp = Child(trainer.gameObject, "popUp", false);
 		Place(trainer, trainer.popUp, true, "displayText", "yesBtn", "noBtn", "okayBtn");
+
+		store._10kprice = Label(visibility.coinScreen, "_10kprice", "10000 COINS");
+		store._30kprice = Label(visibility.coinScreen, "_30kprice", "30000 COINS");
+		store._50kprice = Label(visibility.coinScreen, "_50kprice", "50000 COINS");
+		store.Btn_Free = Label(visibility.coinScreen, "Btn_Free", "FREE COINS").gameObject;
+		store.TimeKeeper = Child(visibility.coinScreen, "TimeKeeper", false, typeof(WaVTimer));
+		Place(store.TimeKeeper.GetComponent<WaVTimer>(), store.TimeKeeper, true, "hour", "minute", "sec");
+		store.AdPopUp = Child(storeObject, "AdPopUp", false);
+		Place(store, store.AdPopUp, true, "PopUpText");
+		store.power_shot__blue = new Text[0];
+		store.power_shot_white = Enumerable.Range(1, 5).Select(i => Label(visibility.powershotScreen, "powerShotPack" + i, (i * 25) + " POWERSHOTS")).ToArray();
+		store.power_shot_price = Row<Text>(visibility.powershotScreen, "powerShotPrice", 5);
+		CollectDailyPowershots daily = Label(visibility.powershotScreen, "CollectDailyPowershots", "WATCH A VIDEO FOR POWERSHOTS").gameObject.AddComponent<CollectDailyPowershots>();
+		daily.powershotReceivedPopup = Label(visibility.powershotScreen, "powershotReceivedPopup", "POWERSHOTS RECEIVED").gameObject;
+		daily.powershotReceivedPopup.SetActive(false);
 	}
 
 	static GameObject[] Children(GameObject parent, params string[] names)

@@ -7,7 +7,7 @@ public class AdMaker : MonoBehaviour
 	public static AdMaker instance;
 	public static bool bCallExitBanner, bExitBannerCallLock;
 	// Which reward the rewarded video that is showing gives
-	public static bool isReviveRewardedVideo;
+	public static bool isReviveRewardedVideo, isStoreRewardedVideo;
 	static bool interstitialLoaded;
 
 	const string BannerID = "YOUR_BANNER_AD_UNIT_ID";
@@ -71,7 +71,9 @@ public class AdMaker : MonoBehaviour
 		UnityAdsHelper.ShowAd (RewardedVideoZone, UnityAdsHelper._handleFinished, null, null, null);
 	}
 
-	// A rewarded video watched to the end gives its reward: the revive brings the last batsman back and the match goes on
+	// A rewarded video watched to the end gives its reward: the revive brings the last batsman back and the match goes
+	// on; the store's powershot video gives the incentivised powershots; any other (the store's and the end screen's)
+	// gives the free coins
 	static void RewardedVideoFinished ()
 	{
 		if (isReviveRewardedVideo) {
@@ -80,6 +82,13 @@ public class AdMaker : MonoBehaviour
 			match.yourWickets--;
 			match.wicketText.text = match.yourWickets.ToString ();
 			match.StartCoroutine (match.ToggleRevivePanel (false));
+		} else if (isStoreRewardedVideo) {
+			isStoreRewardedVideo = false;
+			StoreHelper.totalPowerShots += GameConstants.IncentivisedDynamicPowershotCount;
+			PowerShotScript.CallUpdate (StoreHelper.totalPowerShots);
+			CollectDailyPowershots.instance.ShowPowershotReceivedPopup ();
+		} else {
+			StoreScript._inst.FreeCoins ();
 		}
 	}
 

@@ -57,6 +57,10 @@ public class StoreHelper : MonoBehaviour {
 
 	/// Start is called when the script instance is being loaded.
 	IEnumerator Start () {
+		// The store's prices, as billing gives them: the five powershot packs, then the five region packs
+		if (PlayerPrefsX.GetStringArray ("Item Prices").Length == 0) {
+			PlayerPrefsX.SetStringArray ("Item Prices", new string[] { "$0.99", "$1.99", "$2.99", "$3.99", "$4.99", "$1.99", "$1.99", "$1.99", "$1.99", "$1.99" });
+		}
 		yield return new WaitForSeconds (1);
 	}
 

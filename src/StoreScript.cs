@@ -43,6 +43,7 @@ public class StoreScript : MonoBehaviour {
 				print (locationUnlockPrice[i-5]);
 			}
 		}
+		CheckTime();
 		
 	}
 

@@ -96,6 +96,8 @@ public class StoreVisibilityScript : MonoBehaviour
         GameConstants.isShopScreenOn = false;
         GameConstants.isFeedbackOn = false;
         Destroy(GameObject.Find("ShopScene"));
+        if (Application.loadedLevelName == "ShopScene")
+            Application.LoadLevel("MenuScene");
         CoinScript.CallUpdate(StoreHelper.totalUserCoins);
         PowerShotScript.CallUpdate(StoreHelper.totalPowerShots);
     }
