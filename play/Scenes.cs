@@ -112,6 +112,7 @@ public static class Scenes
 		visibility.WinScreen_tournament.SetActive(false);
 		visibility.LoseScreen_tournament.SetActive(false);
 		result.AddComponent<StoreScript>().power_shot_price = Row<Text>(Child(result, "prices", false), "price", 5);
+		result.SetActive(false);
 
 		Object("Challange_data_load", typeof(Challange_data_load));
 		Challenge_win_lose_screen challengeResult = IndiaPakistan(visibility, Object("TransitionEffect", typeof(TransitionEffect)).GetComponent<TransitionEffect>());
