@@ -118,6 +118,9 @@ public static class Scenes
 		Challenge_win_lose_screen challengeResult = IndiaPakistan(visibility, Object("TransitionEffect", typeof(TransitionEffect)).GetComponent<TransitionEffect>());
 		Object("SendEmailData", typeof(SendEmailData));
 
+		PrizesYoyo yoyo = Object("PrizesYoyo", typeof(RawImage), typeof(PrizesYoyo)).GetComponent<PrizesYoyo>();
+		yoyo.yoyoMain = Child(yoyo.gameObject, "yoyoMain", false, typeof(Animation));
+
 		GameObject superScorer = Object("SuperScorerScreen");
 		SuperScorer_team_selection selection = Object("SuperScorer_team_selection", typeof(SuperScorer_team_selection)).GetComponent<SuperScorer_team_selection>();
 		Place(selection, superScorer, true, "oversText", "countryText", "bowlerText");

@@ -147,6 +147,11 @@ namespace UnityEngine
 			return true;
 		}
 
+		public bool Play(string animation)
+		{
+			return Play();
+		}
+
 		public void Stop()
 		{
 			isPlaying = false;

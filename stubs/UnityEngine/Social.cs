@@ -86,7 +86,7 @@ namespace UnityEngine
 
 		public static void ShowAchievementsUI()
 		{
-			Debug.Log("achievements: " + string.Join(", ", achievements.Select(a => a.Key + " " + a.Value + "%")));
+			Debug.Log("achievements: " + string.Join(", ", achievements.Select(a => a.Key + " " + a.Value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "%")));
 		}
 	}
 }
