@@ -9,10 +9,11 @@ using UnityStandIn;
 
 public static class Program
 {
-	public static void Main()
+	/// Starts on IntroScene, or on the scene named (`dotnet run --project play -- TutorialScene`).
+	public static void Main(string[] args)
 	{
 		Scenes.Register();
-		Host.Launch("IntroScene");
+		Host.Launch(args.Length > 0 ? args[0] : "IntroScene");
 		string line;
 		while (!Host.QuitRequested && (line = Console.ReadLine()) != null)
 		{

@@ -15,6 +15,7 @@ public static class Scenes
 		Host.RegisterScene("MenuScene", Menu);
 		Host.RegisterScene("ShopScene", Shop);
 		Host.RegisterScene("InGameScene", InGame);
+		Host.RegisterScene("TutorialScene", () => Object("Tutorial", typeof(Tutorial)));
 		Host.RegisterScene("Blank", () => { });
 	}
 
@@ -70,7 +71,7 @@ public static class Scenes
 		Object("TrophyScript", typeof(TrophyScript)).GetComponent<TrophyScript>().trophies = Children(Object("Trophies"),
 			"Trophy1Locked", "Trophy2Locked", "Trophy3Locked", "Trophy1Won", "Trophy2Won", "Trophy3Won", "Trophy4Locked", "Trophy4Won");
 
-		GameObject settings = Object("SettingsScript", typeof(SettingsScript));
+		GameObject settings = Object("SettingsScript", typeof(SettingsScript), typeof(ClearPlayerPrefs));
 		settings.GetComponent<SettingsScript>().countryTicks = Children(settings, "IndiaTick", "PakistanTick");
 		settings.GetComponent<SettingsScript>().rateUrl = "market://details?id=com.ralnovan.indvspak";
 
@@ -266,6 +267,7 @@ public static class Scenes
 		visibility.unlockMatchPopupBackground = Object("unlockMatchPopupBackground");
 		visibility.unlockPopup = Label(visibility.unlockMatchPopupBackground, "unlockPopup", "").gameObject;
 		visibility.uipButton = Label(visibility.unlockPopup, "uipButton", "BUY").gameObject;
+		Label(visibility.unlockMatchPopupBackground, "closeButton", "CLOSE").gameObject.AddComponent<GameObjectDeactivator>();
 		visibility.uipPopup = visibility.unlockPopup;
 		StoreScript store = visibility.unlockPopup.AddComponent<StoreScript>();
 		store.power_shot_price = Row<Text>(Child(visibility.unlockPopup, "prices", false), "price", 5);
@@ -312,6 +314,7 @@ public static class Scenes
 		result.new_challenge_win_lose_screen = Child(result.gameObject, "new_challenge_win_lose_screen", false);
 		Place(result, result.new_challenge_win_lose_screen, true, "resultText");
 		Label(result.new_challenge_win_lose_screen, "retry", "RETRY");
+		Label(result.new_challenge_win_lose_screen, "closeButton", "CLOSE").gameObject.AddComponent<GameObjectDeactivator>();
 		return result;
 	}
 
@@ -421,6 +424,7 @@ public static class Scenes
 		StoreScript store = Object("StoreScript", typeof(StoreScript)).GetComponent<StoreScript>();
 		store.ShopScreen = match.storePanel.transform;
 		store.power_shot_price = Row<Text>(match.storePanel, "powerShotPrice", 5);
+		Place(store, match.storePanel, false, "Btn_Free", "TimeKeeper");
 
 		script.Timer = Child(matchObject, "Timer", false, typeof(Text), typeof(Animation)).GetComponent<Text>();
 		script.RightHandBatsman = Child(matchObject, "RightHandBatsman", false, typeof(Animator), typeof(Batsman)).GetComponent<Animator>();

@@ -45,6 +45,12 @@ public static class GameConstants
 		}
 	}
 
+	public static int TutorialSeen
+	{
+		get { return PlayerPrefs.GetInt ("TutorialSeen"); }
+		set { PlayerPrefs.SetInt ("TutorialSeen", value); }
+	}
+
 	public static bool LocationPermissionAsked
 	{
 		get { return PlayerPrefs.GetInt ("LocationPermissionAsked") == 1; }
@@ -75,6 +81,7 @@ public static class GameConstants
 	public static int matchCounter;
 	public static int gameplaysBeforePrizeSignin;
 	public static int NumberOfReviveVideosWatched;
+	public static bool isShotHit;
 	#endregion
 
 	#region Session state
@@ -156,7 +163,14 @@ public static class GameConstants
 	public static string currentOpponent;
 	static readonly string[] countryAbbreviations = { "IND", "AUS", "NZ", "SA", "PAK", "SL", "ENG", "WI", "BAN", "ZIM", "IRE", "UAE", "SCO", "AFG" };
 
-	// The short name the scoreboard shows for the opponent
+	// The short names the scoreboard shows for the player's team and the opponent
+	public static string getAbbrevaitedTeams ()
+	{
+		string team = PlayerPrefs.GetString ("PlayerTeam");
+		int i = System.Array.IndexOf (countries, team);
+		return i < 0 ? team : countryAbbreviations [i];
+	}
+
 	public static string getAbbrevaitedOppTeams ()
 	{
 		int i = System.Array.IndexOf (countries, currentOpponent);
@@ -174,9 +188,16 @@ public static class GameConstants
 	}
 	#endregion
 
-	#region Descriptions
+	#region Descriptions and challenges
 	public static bool normalDescriptionLoaded;
 	public static bool challengeDescriptionLoaded;
+	public static bool isChallengesCompleted;
+
+	// The name of a challenge of the net practice list (1 to 20)
+	public static string challengeName (int challenge)
+	{
+		return "Challenge " + challenge;
+	}
 	#endregion
 
 	#region Store

@@ -81,6 +81,11 @@ namespace UnityEngine
 			this.a = a;
 		}
 
+		public static Color white
+		{
+			get { return new Color(1f, 1f, 1f, 1f); }
+		}
+
 		public static Color yellow
 		{
 			get { return new Color(1f, 0.92f, 0.016f, 1f); }

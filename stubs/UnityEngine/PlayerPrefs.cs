@@ -56,6 +56,12 @@ namespace UnityEngine
 			Prefs.strings[key] = value;
 		}
 
+		public static void DeleteAll()
+		{
+			Prefs.ints.Clear();
+			Prefs.strings.Clear();
+		}
+
 		public static bool HasKey(string key)
 		{
 			return Prefs.ints.ContainsKey(key) || Prefs.strings.ContainsKey(key);

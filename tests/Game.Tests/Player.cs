@@ -12,6 +12,8 @@ namespace Game.Tests
 	{
 		public readonly string Folder = Directory.CreateTempSubdirectory("game-test").FullName;
 		public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+		/// The scene the launch starts on, when not the intro.
+		public string FirstScene = "";
 
 		public Player()
 		{
@@ -36,7 +38,7 @@ namespace Game.Tests
 
 		Process Launch()
 		{
-			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Play.dll"))
+			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Play.dll") + " " + FirstScene)
 			{
 				RedirectStandardInput = true,
 				RedirectStandardOutput = true,
