@@ -102,6 +102,12 @@ namespace Game.Tests
 			Assert.Contains("targetText: Target Score : " + (target - (int)System.Math.Ceiling(0.3 * target)) + " runs", screens[4]);
 			Assert.DoesNotContain("trainerScreen", screens[4]);
 			Assert.Equal(1200, player.Int("totalUserCoins"));
+
+			player = new Player().Saved("{\"totalUserCoins\":1500}", India);
+			screens = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament2", 0), "show", "call MenuScreenScript.activateBookie", "show")));
+			target = int.Parse(Regex.Match(screens[0], "Target Score : (\\d+)").Groups[1].Value);
+			Assert.Contains("targetText: Target Score : " + (target - (int)System.Math.Ceiling(0.3 * target)) + " runs", screens[1]);
+			Assert.Equal(500, player.Int("totalUserCoins"));
 		}
 
 		/// Plays the match from the pre-match screen without a shot, loses it, and goes on (the result screen's next).
