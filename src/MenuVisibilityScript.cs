@@ -6,8 +6,8 @@ public class MenuVisibilityScript : MonoBehaviour
 {
 	public static MenuVisibilityScript instance;
 
-	// The menu's screens, named as their ScreensEnum value where the flow has one; a screen's children named "Tournament1".."Tournament4"
-	// are that tournament's panels, of which only the current tournament's is shown
+	// The menu's screens, named as their ScreensEnum value where the flow has one; a screen's children named
+	// "Tournament1".."Tournament4" are that tournament's panels, of which only the current tournament's is shown
 	public GameObject[] screens;
 	static readonly string[] tournaments = { "Tournament1", "Tournament2", "Tournament3", "Tournament4" };
 	public TournamentScript tournamentScript;
@@ -60,7 +60,7 @@ public class MenuVisibilityScript : MonoBehaviour
 		} else if (GameConstants.currentScreen == ScreensEnum.WinLoseScreen) {
 			ShowResult ();
 		}
-		// Home from a match's pause screen: the modes
+		// A screen the menu has no object for (home from a match's pause screen, say): the modes
 		if (Array.Find (screens, s => s.name == GameConstants.currentScreen.ToString ()) == null) {
 			GameConstants.currentAndPreviousScreen (ScreensEnum.ModeSelectionScreen, GameConstants.currentScreen);
 		}
