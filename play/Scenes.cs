@@ -242,7 +242,6 @@ public static class Scenes
 	}
 
 	static readonly string[] regions = { "INDIA", "PAKISTAN", "CANADA", "U.A.E", "REST OF THE WORLD", "WORLD CUP" };
-	static readonly int[] regionMatches = { 16, 21, 16, 23, 18, 6 };
 	static readonly int[] regionStars = { 0, 15, 35, 55, 80, 110 };
 
 	/// The India-Pakistan matches (six regions, a LevelMatch a match), their details screen and the challenges.
@@ -287,7 +286,7 @@ public static class Scenes
 			location.matchSelectionPanelScrollRect = matchList.GetComponent<ScrollRect>();
 			location.myLocationMatches = visibility.regionMatches[r - 1] = Child(matchList, "region" + r, false, typeof(RectTransform));
 			location.matchTargetRect = location.myLocationMatches.GetComponent<RectTransform>();
-			for (int m = 1; m <= regionMatches[r - 1]; m++)
+			for (int m = 1; m <= New_Challenge_manager.matchesInRegion[r - 1]; m++)
 			{
 				LevelMatch match = Label(location.myLocationMatches, "match" + m, "MATCH " + m).gameObject.AddComponent<LevelMatch>();
 				match.gameObject.AddComponent<Button>();

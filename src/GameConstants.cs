@@ -166,15 +166,18 @@ public static class GameConstants
 	// The short names the scoreboard shows for the player's team and the opponent
 	public static string getAbbrevaitedTeams ()
 	{
-		string team = PlayerPrefs.GetString ("PlayerTeam");
-		int i = System.Array.IndexOf (countries, team);
-		return i < 0 ? team : countryAbbreviations [i];
+		return Abbreviated (PlayerPrefs.GetString ("PlayerTeam"));
 	}
 
 	public static string getAbbrevaitedOppTeams ()
 	{
-		int i = System.Array.IndexOf (countries, currentOpponent);
-		return i < 0 ? currentOpponent : countryAbbreviations [i];
+		return Abbreviated (currentOpponent);
+	}
+
+	static string Abbreviated (string team)
+	{
+		int i = System.Array.IndexOf (countries, team);
+		return i < 0 ? team : countryAbbreviations [i];
 	}
 
 	public static void setOpponentColor (string teamName)

@@ -9,7 +9,7 @@ public class New_Challenge_manager : MonoBehaviour {
 
 	// The six regions of historical India-Pakistan matches and their matches
 	static readonly string[] regions = { "india", "pak", "canada", "uae", "rotw", "world" };
-	static readonly int[] matchesInRegion = { 16, 21, 16, 23, 18, 6 };
+	public static readonly int[] matchesInRegion = { 16, 21, 16, 23, 18, 6 };
 
 	// The stars a region's earned stars must reach to unlock its match 1, 2, ...
 	public static readonly int[] totalStarsRequiredForMatchUnlock = { 0, 2, 4, 6, 8, 10, 12, 14, 16, 18, 20, 22, 24, 26, 28, 30, 32, 34, 36, 38, 40, 42, 44 };

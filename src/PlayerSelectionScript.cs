@@ -16,11 +16,7 @@ public class PlayerSelectionScript : MonoBehaviour
 				string[] players = (string[])((ArrayList)squad ["Players"]).ToArray (typeof(string));
 				string[] types = (string[])((ArrayList)squad ["PlayerType"]).ToArray (typeof(string));
 				string[] styles = (string[])((ArrayList)squad ["BattingStyle"]).ToArray (typeof(string));
-				ArrayList skills = (ArrayList)squad ["SkillIndex"];
-				int[] skillIndex = new int[skills.Count];
-				for (int i = 0; i < skills.Count; i++) {
-					skillIndex [i] = System.Convert.ToInt32 (skills [i]);
-				}
+				int[] skillIndex = System.Array.ConvertAll (((ArrayList)squad ["SkillIndex"]).ToArray (), System.Convert.ToInt32);
 				foreach (string suffix in new string[] { "", "Temp" }) {
 					PlayerPrefsX.SetStringArray (team + "_Players" + suffix, players);
 					PlayerPrefsX.SetStringArray (team + "_PlayerType" + suffix, types);

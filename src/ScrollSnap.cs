@@ -8,7 +8,6 @@ public class ScrollSnap : MonoBehaviour {
 	public static ScrollSnap instance;
 	public static float horizontalNormalisedPosition;
 
-	static readonly int[] matchesInRegion = { 16, 21, 16, 23, 18, 6 };
 	int panelCount = 1;
 
 	void Awake () {
@@ -21,7 +20,7 @@ public class ScrollSnap : MonoBehaviour {
 	}
 
 	public void SetPanelCount () {
-		panelCount = matchesInRegion [MatchLocation.selectedLocation - 1];
+		panelCount = New_Challenge_manager.matchesInRegion [MatchLocation.selectedLocation - 1];
 		horizontalNormalisedPosition = 0f;
 	}
 }

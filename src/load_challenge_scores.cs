@@ -13,12 +13,7 @@ public class load_challenge_scores : MonoBehaviour {
 		Hashtable tables = (Hashtable)MiniJSONModified.jsonDecode (ChallengeScores.text);
 		foreach (string key in tables.Keys) {
 			if (PlayerPrefsX.GetIntArray (key).Length == 0) {
-				ArrayList column = (ArrayList)tables [key];
-				int[] values = new int[column.Count];
-				for (int i = 0; i < values.Length; i++) {
-					values [i] = System.Convert.ToInt32 (column [i]);
-				}
-				PlayerPrefsX.SetIntArray (key, values);
+				PlayerPrefsX.SetIntArray (key, System.Array.ConvertAll (((ArrayList)tables [key]).ToArray (), System.Convert.ToInt32));
 			}
 		}
 	}
