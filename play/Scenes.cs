@@ -341,6 +341,7 @@ public static class Scenes
 		Set(t, "MatchText", Label(panel, "MatchText", caption));
 		Place(t, panel, true, "mainObjectPanel");
 		GameObject lose = Label(panel, "loseScreenPanel", "You are out of the tournament").gameObject;
+		Label(lose, "resetTourney", "BACK TO TOURNAMENTS");
 		lose.SetActive(false);
 		Set(t, "loseScreenPanel", lose);
 		return panel;

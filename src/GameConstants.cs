@@ -102,7 +102,6 @@ public static class GameConstants
 
 	#region Tournament progress (what the tournaments read back after a relaunch is kept in PlayerPrefs)
 	public static string currentTournament;
-	public static bool isKnockedOut;
 	public static bool isNextOpponentRan;
 	public static bool isWin;
 	public static bool istempTournament;
@@ -118,6 +117,13 @@ public static class GameConstants
 	{
 		get { return PlayerPrefs.GetInt ("matchesPlayed"); }
 		set { PlayerPrefs.SetInt ("matchesPlayed", value); }
+	}
+
+	// Out of the tournament in progress: it is not played on, only left by the out screen's button
+	public static bool isKnockedOut
+	{
+		get { return PlayerPrefs.GetInt ("isKnockedOut") == 1; }
+		set { PlayerPrefs.SetInt ("isKnockedOut", value ? 1 : 0); }
 	}
 
 	public static bool isFinal

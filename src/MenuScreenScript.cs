@@ -165,6 +165,7 @@ public class MenuScreenScript : MonoBehaviour
 	public void resetTourney ()
 	{
 		PlayerPrefs.SetString ("Tournament in Progress", "None");
+		menuvisibilityscript.modeSelectionVisibility (ScreensEnum.ModeSelectionScreen.ToString ());
 	}
 
 	public void activateBookie ()

@@ -123,14 +123,14 @@ public class MenuVisibilityScript : MonoBehaviour
 	}
 
 	// Back from a match to the tournament in progress: its pre-match screen, rebuilt from what was saved (once the
-	// tournament is over, the tournaments)
+	// tournament is over, with none current, or the player is out of it, the tournaments)
 	public void loadMenuScreen ()
 	{
-		if (PlayerPrefs.GetString ("Tournament in Progress") == "None") {
+		GameConstants.currentTournament = PlayerPrefs.GetString ("Tournament in Progress");
+		if (GameConstants.currentTournament == "None" || GameConstants.isKnockedOut) {
 			modeSelectionVisibility (ScreensEnum.ModeSelectionScreen.ToString ());
 			return;
 		}
-		GameConstants.currentTournament = PlayerPrefs.GetString ("Tournament in Progress");
 		GameConstants.isNormalMode = GameConstants.isChallengeMode = GameConstants.isNetPractice = false;
 		// The Premier Knockout is sudden death: a lost match sent it back to its first match (MatchManager.Lose), so the
 		// league's opponents start again from the first too

@@ -29,7 +29,7 @@ public GameObject pointsTally1;
 	private List<OpponentTeams> opponentTeamsList = new List<OpponentTeams>();
 	private List<string> tempTeamList = new List<string>();
 	public static bool isPlayerQualified;
-	public static bool _Nextqualifier;
+	public static bool _Nextqualifier { get { return PlayerPrefs.GetInt ("Tournament2 Next Qualifier") == 1; } set { PlayerPrefs.SetInt ("Tournament2 Next Qualifier", value ? 1 : 0); } }
 	private string[] temp1=new string[4],temp2=new string[4],temp3=new string[4];
 	public GameObject Team_selection_continue;
 	public static Tournament2Script _inst;

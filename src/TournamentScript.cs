@@ -13,7 +13,7 @@ public class TournamentScript : MonoBehaviour
     public ToggleGroup tempToggleGroup2;
     public ToggleGroup tempToggleGroup3;
     public static int currentRound = 1;
-    public static int currentTeam;
+    public static int currentTeam { get { return PlayerPrefs.GetInt("currentTeam"); } set { PlayerPrefs.SetInt("currentTeam", value); } }
     public static int currentMatch = 1;
     protected PlayerSelectionScript playerselectionscript;
     protected MenuVisibilityScript menuvisibilityscript;

@@ -136,17 +136,19 @@ namespace Game.Tests
 		public void AFinalCannotBeForfeitedAndWinningItGivesTheTrophy()
 		{
 			Player player = new Player().Saved("{\"currentRound\":2,\"isFinal\":1}", "{\"CountrySelected\":\"India\",\"Tournament in Progress\":\"Tournament1\"," +
-				"\"PlayerTeam\":\"India\",\"TriNationTeam1\":\"India\",\"TriNationTeam2\":\"Pakistan\",\"Tournament1 Team Names\":\"[\\\"Pakistan\\\",\\\"India\\\",\\\"Sri Lanka\\\"]\"," +
+				"\"PlayerTeam\":\"India\",\"TriNationTeam1\":\"India\",\"TriNationTeam2\":\"Pakistan\"," +
+				"\"Tournament1 Final Round Opponents\":\"[\\\"Pakistan\\\"]\",\"Tournament1 Team Names\":\"[\\\"Pakistan\\\",\\\"India\\\",\\\"Sri Lanka\\\"]\"," +
 				"\"Tournament1 Team Matches\":\"[\\\"4\\\",\\\"4\\\",\\\"4\\\"]\",\"Tournament1 Team Points\":\"[\\\"12\\\",\\\"8\\\",\\\"4\\\"]\"}");
 			string output = MenuTests.Menu(player, new[] { "call MenuScreenScript.tournamentSelected Tournament1", "call MenuScreenScript.continueClicked", "show",
 				"call MenuVisibilityScript.LoadMatchScreen", "wait 1", "call MatchManager.ForfeitMatch" }.Concat(Bat(250))
-				.Concat(new[] { "show", "call MenuVisibilityScript.loadMenuScreen", "show" }).ToArray());
+				.Concat(new[] { "show", "key Escape", "show" }).ToArray());
 			var screens = Player.Screens(output);
 
 			Assert.Contains("MatchText: FINAL MATCH", screens[0]);
 			Assert.Contains("toast: Finals cannot be forfeited", output);
 			Assert.Contains("trophyPanel: TOURNAMENT WON: THE TROPHY IS YOURS", screens[1]);
 			Assert.Contains("ModeSelectionScreen", screens[2]);
+			Assert.DoesNotContain("error:", output);
 			Assert.Equal(2, player.Int("Tournament1 Unlocked"));
 			Assert.Equal(1, player.Int("profileTrophiesWon"));
 			Assert.Equal("None", player.String("Tournament in Progress"));

@@ -204,6 +204,78 @@ namespace Game.Tests
 			Assert.StartsWith("[6,", player.String("Opponent Teams Points"));
 		}
 
+		/// Launches, and continues the tournament in progress from the tournaments' card.
+		static Player.Session Continue(Player player, string tournament)
+		{
+			Player.Session session = player.Start();
+			session.Show("call IntroScript.StartGame", "wait 1", "call MenuScreenScript.tournamentSelected " + tournament,
+				"call MenuScreenScript.checkIfNewOrContinueGame", "call MenuScreenScript.continueClicked");
+			return session;
+		}
+
+		[Fact]
+		public void AResultAfterARelaunchIsCreditedToTheOpponentJustPlayed()
+		{
+			Player player = new Player().Saved("{}", India);
+			using (Player.Session session = player.Start())
+			{
+				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament1", 0)).Concat(new[] { "call TournamentScript.continueClicked" }).ToArray());
+				LoseAMatch(session);
+			}
+			string screen;
+			using (Player.Session session = Continue(player, "Tournament1"))
+			{
+				screen = LoseAMatch(session);
+			}
+
+			Assert.Equal(2, Regex.Matches(screen, "points\\d: 3\n").Count);
+		}
+
+		[Fact]
+		public void ThePowerCupsSecondQualifierRoundIsKeptAcrossARelaunch()
+		{
+			Player player = new Player().Saved("{\"currentRound\":1,\"matchesPlayed\":6,\"currentTeam\":6,\"Player Points\":18}", "{\"CountrySelected\":\"India\"," +
+				"\"Tournament in Progress\":\"Tournament2\",\"PlayerTeam\":\"India\",\"Current Tournament Teams\":\"[\\\"Australia\\\",\\\"New Zealand\\\"," +
+				"\\\"South Africa\\\",\\\"Pakistan\\\",\\\"Sri Lanka\\\",\\\"England\\\",\\\"West Indies\\\"]\",\"Opponent Teams Points\":\"[9,9,9,9,9,9,9,0]\"}");
+			using (Player.Session session = Continue(player, "Tournament2"))
+			{
+				Assert.Contains("MatchText: QUALIFIER ROUND 2", LoseAMatch(session));
+			}
+			using (Player.Session session = Continue(player, "Tournament2"))
+			{
+				string screen = session.Show("wait 0.2");
+				Assert.Contains("MatchText: QUALIFIER ROUND 2", screen);
+				Assert.Contains("Tournament2OpponentTeamText: Australia", screen);
+			}
+		}
+
+		[Fact]
+		public void ATournamentThePlayerIsOutOfLeadsBackToTheTournamentsAndIsNotPlayedOn()
+		{
+			const string lastLeagueMatch = "{\"CountrySelected\":\"India\",\"Tournament in Progress\":\"Tournament1\",\"PlayerTeam\":\"India\"," +
+				"\"Current Tournament Teams\":\"[\\\"Sri Lanka\\\",\\\"Scotland\\\"]\",\"Tournament Matches\":\"[\\\"Sri Lanka\\\",\\\"Scotland\\\"," +
+				"\\\"Sri Lanka\\\",\\\"Scotland\\\"]\",\"Opponent Teams Points\":\"[7,5,0]\"}";
+			Player player = new Player().Saved("{\"matchesPlayed\":3,\"currentTeam\":1,\"Player Points\":3}", lastLeagueMatch);
+			using (Player.Session session = Continue(player, "Tournament1"))
+			{
+				Assert.Contains("resetTourney: BACK TO TOURNAMENTS", LoseAMatch(session));
+				Assert.Contains("ModeSelectionScreen", session.Show("call MenuScreenScript.resetTourney"));
+			}
+			Assert.Equal("None", player.String("Tournament in Progress"));
+
+			player = new Player().Saved("{\"matchesPlayed\":3,\"currentTeam\":1,\"Player Points\":3}", lastLeagueMatch);
+			using (Player.Session session = Continue(player, "Tournament1"))
+			{
+				Assert.Contains("loseScreenPanel: You are out of the tournament", LoseAMatch(session));
+			}
+			using (Player.Session session = Continue(player, "Tournament1"))
+			{
+				string screen = session.Show();
+				Assert.Contains("ModeSelectionScreen", screen);
+				Assert.DoesNotContain("PreMatchSelectionScreen", screen);
+			}
+		}
+
 		[Fact]
 		public void ASemiFinalIsCaptionedSoAfterARelaunch()
 		{
