@@ -493,7 +493,9 @@ public static class Scenes
 		GameObject storeObject = Child(Object("ShopScene"), "StoreScript", true, typeof(StoreScript), typeof(StoreVisibilityScript));
 		StoreVisibilityScript visibility = storeObject.GetComponent<StoreVisibilityScript>();
 		StoreScript store = storeObject.GetComponent<StoreScript>();
-		Place(visibility, storeObject, false, "coinScreen", "powershotScreen", "trainerScreen", "tab1Object", "tab2Object", "tab3Object");
+		// The scene opens on its first tab, the coins, unless a tab is chosen
+		Place(visibility, storeObject, true, "coinScreen", "tab1Object");
+		Place(visibility, storeObject, false, "powershotScreen", "trainerScreen", "tab2Object", "tab3Object");
 		Place(visibility, visibility.trainerScreen, false, "battingPanel", "bowlingPanel");
 		TrainerPopUpScript trainer = Child(visibility.trainerScreen, "TrainerPopUpScript", true, typeof(TrainerPopUpScript)).GetComponent<TrainerPopUpScript>();
 		trainer.popUp = Child(trainer.gameObject, "popUp", false);

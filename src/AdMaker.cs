@@ -73,7 +73,7 @@ public class AdMaker : MonoBehaviour
 
 	// A rewarded video watched to the end gives its reward: the revive brings the last batsman back and the match goes
 	// on; the store's powershot video gives the incentivised powershots; any other (the store's and the end screen's)
-	// gives the free coins
+	// gives the free coins, to the shop's store when the shop is open (else to the end screen's)
 	static void RewardedVideoFinished ()
 	{
 		if (isReviveRewardedVideo) {
@@ -88,7 +88,8 @@ public class AdMaker : MonoBehaviour
 			PowerShotScript.CallUpdate (StoreHelper.totalPowerShots);
 			CollectDailyPowershots.instance.ShowPowershotReceivedPopup ();
 		} else {
-			StoreScript._inst.FreeCoins ();
+			GameObject shop = GameObject.Find ("StoreScript");
+			(shop != null ? shop.GetComponent<StoreScript> () : StoreScript._inst).FreeCoins ();
 		}
 	}
 

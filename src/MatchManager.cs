@@ -3631,8 +3631,7 @@ public class MatchManager : MonoBehaviour
 			}
 			else if (GameConstants.currentScreen == ScreensEnum.MatchScreen)
 			{
-				pausePanel.SetActive(true);
-				GameConstants.currentAndPreviousScreen(ScreensEnum.IndiaPakModePauseScreen, ScreensEnum.MatchScreen);
+				PauseGame();
 			}
 			else if (GameConstants.currentScreen == ScreensEnum.IndiaPakModePauseScreen && forfeitMatchPopup.activeSelf)
 			{

@@ -38,8 +38,10 @@ public class MenuVisibilityScript : MonoBehaviour
 		instance = this;
 	}
 
+	// The menu runs on game time, however the match before it ended (a loss or a pause stops it)
 	void Start ()
 	{
+		Time.timeScale = 1;
 		if (GameConstants.isMatchForfeited) {
 			GameConstants.isMatchForfeited = false;
 			if (!GameConstants.isNormalMode && !GameConstants.isChallengeMode) {

@@ -57,12 +57,12 @@ public class New_Challenge_manager : MonoBehaviour {
 	}
 
 	// After runs are scored: the match is won once the score passes the target, with the boundaries an India-Pakistan
-	// match or challenge asks for. A historical match won earns up to three stars, by the wickets it cost; a challenge
-	// won gives its reward.
+	// match or challenge asks for (Super Scorer has no target: only its overs or wickets end it). A historical match won
+	// earns up to three stars, by the wickets it cost; a challenge won gives its reward.
 	public void CheckMatchWon (int score, int over, int wickets, int oppScore)
 	{
 		MatchManager match = GetComponent<MatchManager> ();
-		if (matchOver || !Won (match, score, oppScore)) {
+		if (matchOver || GameConstants.isNetPractice || !Won (match, score, oppScore)) {
 			return;
 		}
 		matchOver = true;

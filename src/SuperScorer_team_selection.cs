@@ -6,7 +6,8 @@ public class SuperScorer_team_selection : MonoBehaviour {
 	public static SuperScorer_team_selection _inst;
 
 	public GameObject panel_new;
-	public int country_number;
+	// Kept as the overs are, so that a replay from the rebuilt menu bats for the same country
+	public int country_number { get { return PlayerPrefs.GetInt ("Country_of_super_overs"); } set { PlayerPrefs.SetInt ("Country_of_super_overs", value); } }
 
 	// The Super Scorer screen's choices, and its final screen
 	public Text oversText, countryText, bowlerText;

@@ -133,6 +133,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheBackKeyPausesTheMatchAndAForfeitLeavesTheMenuOnGameTime()
+		{
+			Player player = new Player().Saved("{}", India);
+			string output = Play(player, new[] { "wait 1", "key Escape", "wait 20", "show", "key Escape", "key Escape", "wait 1",
+				"call MenuScreenScript.loadShop PowerShotsScreen", "wait 1", "show" });
+			var screens = Player.Screens(output);
+
+			Assert.Contains("pausePanel", screens[0]);
+			Assert.Contains("currentOver: 0\n", screens[0]);
+			Assert.DoesNotContain("ball bowled", output);
+			Assert.Contains("PreMatchSelectionScreen", screens[1]);
+			Assert.Contains("powerShotPrice1: $0.99", screens[1]);
+		}
+
+		[Fact]
 		public void AFinalCannotBeForfeitedAndWinningItGivesTheTrophy()
 		{
 			Player player = new Player().Saved("{\"currentRound\":2,\"isFinal\":1}", "{\"CountrySelected\":\"India\",\"Tournament in Progress\":\"Tournament1\"," +

@@ -85,6 +85,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AfterALostMatchTheShopShowsItsPricesAndTheFreeCoinsTimer()
+		{
+			Player player = new Player().Saved("{}", India);
+			using (Player.Session session = player.Start())
+			{
+				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(TournamentTests.Start("Tournament2", 0)).ToArray());
+				TournamentTests.LoseAMatch(session);
+				Assert.Contains("powerShotPrice1: $0.99", session.Show("call MenuScreenScript.loadShop PowerShotsScreen", "wait 1"));
+				string screen = session.Show("call StoreVisibilityScript.showCoinScreen", "call StoreScript.ShowAds_store", "wait 0.5");
+				Assert.Matches("TimeKeeper\nhour: 0[0-3] : ", screen);
+				Assert.DoesNotContain("Btn_Free", screen);
+			}
+		}
+
+		[Fact]
 		public void TheMatchOpensTheStoreFromItsPauseScreenAndTheShopOnItsOwn()
 		{
 			Player player = new Player().Saved("{}", India);
@@ -96,6 +111,7 @@ namespace Game.Tests
 			Assert.DoesNotContain("storePanel", screens[1]);
 			Assert.Contains("pausePanel", screens[1]);
 			Assert.DoesNotContain("matchUI", screens[2]);
+			Assert.Contains("_10kprice: 10000 COINS", screens[2]);
 			Assert.DoesNotContain("pausePanel", screens[2]);
 			Assert.Contains("ModeSelectionScreen", screens[3]);
 		}

@@ -46,6 +46,22 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AnInningsWithAWideEndsOnlyWithItsOversAndItsReplayBatsForTheSameCountry()
+		{
+			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\"}");
+			player.Settings["RANDOM_SEED"] = "2";
+			string output = player.Run(Choose.Concat(new[] { "call SuperScorer_team_selection.SelectBowler 0", "call SuperScorer_team_selection.PlaySuperScorer",
+				"wait 150", "show", "key Escape", "wait 1", "show" }).ToArray());
+			var screens = Player.Screens(output);
+
+			Assert.Contains("flurry: End Screen - SS", output);
+			Assert.Matches("SuperOverScreen\nfinalRunsText: RUNS: [1-9]", screens[0]);
+			Assert.DoesNotContain("WinScreen_tournament", screens[0]);
+			Assert.Equal(0, player.Int("totalUserCoins"));
+			Assert.Contains("SO_CountryName: PAK", screens[1]);
+		}
+
+		[Fact]
 		public void AfterTheChosenOversTheFinalScreenKeepsTheHighScoreAndPlaysAgainOrGoesHome()
 		{
 			Player player = new Player().Saved("{\"PowerShotbalance\":15,\"First Time Play\":1}", "{\"CountrySelected\":\"India\"}");
