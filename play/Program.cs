@@ -9,11 +9,10 @@ using UnityStandIn;
 
 public static class Program
 {
-	/// Starts on IntroScene, or on the scene named (`dotnet run --project play -- TutorialScene`).
 	public static void Main(string[] args)
 	{
 		Scenes.Register();
-		Host.Launch(args.Length > 0 ? args[0] : "IntroScene");
+		Host.Launch("IntroScene");
 		string line;
 		while (!Host.QuitRequested && (line = Console.ReadLine()) != null)
 		{

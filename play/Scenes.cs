@@ -15,7 +15,7 @@ public static class Scenes
 		Host.RegisterScene("MenuScene", Menu);
 		Host.RegisterScene("ShopScene", Shop);
 		Host.RegisterScene("InGameScene", InGame);
-		Host.RegisterScene("TutorialScene", () => Object("Tutorial", typeof(Tutorial)));
+		Host.RegisterScene("TutorialScene", () => Label(Object("Tutorial", typeof(Tutorial)), "tutorialText", "HOW TO PLAY: tap a shot as the ball reaches the batsman"));
 		Host.RegisterScene("Blank", () => { });
 	}
 

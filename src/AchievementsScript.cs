@@ -13,14 +13,17 @@ public class AchievementsScript : MonoBehaviour {
 		}
 	}
 
+	// The challenges of SelectChallengeScreen (TransitionEffect.SelectChallenge), each kept as "Challenge<n>" = 2 once won
+	const int challenges = 50;
+
 	public static void CountChallengesAndSubmit(){
 		int challengesDone = 0;
-		for (int i = 1; i <= 20; i++) {
+		for (int i = 1; i <= challenges; i++) {
 			if (PlayerPrefs.GetInt ("Challenge" + i) == 2) {
 				challengesDone++;
 			}
 		}
-		Social.ReportProgress("CHALLENGES_ACHIEVEMENT_ID", challengesDone * 100.0 / 20, success =>{
+		Social.ReportProgress("CHALLENGES_ACHIEVEMENT_ID", challengesDone * 100.0 / challenges, success =>{
 			if(!success){
 				Debug.Log("Achievement progress not submitted");
 			}

@@ -96,11 +96,11 @@ public class MenuVisibilityScript : MonoBehaviour
 		}
 	}
 
-	// The pre-match screen's play button
+	// The pre-match screen's play button: the match chosen, after the tutorial the first time (Tutorial.EndTutorial goes on to it)
 	public void LoadMatchScreen ()
 	{
 		GameConstants.currentAndPreviousScreen (ScreensEnum.MatchScreen, GameConstants.currentScreen);
-		Application.LoadLevel ("InGameScene");
+		Application.LoadLevel (GameConstants.TutorialSeen == 0 ? "TutorialScene" : "InGameScene");
 	}
 
 	// A screen by its object's name; those of the menu's flow are also its ScreensEnum value
@@ -160,6 +160,7 @@ public class MenuVisibilityScript : MonoBehaviour
 	// The unlock popup: a region (1 to 6) by stars or by purchase, or a match of a region (7 to 12) by that region's stars
 	public void SetPopupText (int num, int stars)
 	{
+		uipButton.SetActive (num <= 6);
 		unlockPopup.GetComponentInChildren<Text> ().text = num <= 6
 			? "Collect " + stars + " stars to unlock the matches in " + regionNames [num - 1] + ", or buy them"
 			: "Collect " + stars + " stars in " + regionNames [num - 7] + " to unlock this match";

@@ -76,6 +76,7 @@ public class New_Challenge_manager : MonoBehaviour {
 		} else if (GameConstants.isChallengeMode) {
 			string[] rewards = PlayerPrefsX.GetStringArray ("ChallengeLevel" + TransitionEffect.currentChallengeLvlNum + "Reward");
 			StoreHelper.totalUserCoins += int.Parse (rewards [TransitionEffect.currentChallengeMatchNum - 1]);
+			PlayerPrefs.SetInt ("Challenge" + ((TransitionEffect.currentChallengeLvlNum - 1) * 10 + TransitionEffect.currentChallengeMatchNum), 2);
 		}
 		match.Win ();
 	}

@@ -36,6 +36,7 @@ public class TransitionEffect : MonoBehaviour
 		GameConstants.isNetPractice = false;
 		New_Challenge_manager.match_Region = region;
 		New_Challenge_manager.match_Num = match;
+		MatchManager.showImageEffect = false; // only the matches whose level script asks for it open on the old-footage filter
 		MonoBehaviour[] levels = { Challange_level_1._inst, Challange_level_2._inst, Challange_level_3._inst, Challange_level_4._inst,
 			Challange_level_5._inst, Challange_level_6._inst };
 		levels [region - 1].SendMessage ("Challenge_" + match);

@@ -12,8 +12,6 @@ namespace Game.Tests
 	{
 		public readonly string Folder = Directory.CreateTempSubdirectory("game-test").FullName;
 		public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
-		/// The scene the launch starts on, when not the intro.
-		public string FirstScene = "";
 
 		public Player()
 		{
@@ -29,16 +27,18 @@ namespace Game.Tests
 			return this;
 		}
 
-		/// Writes the PlayerPrefs file a launch starts from (JSON objects of ints and strings).
+		/// Writes the PlayerPrefs file a launch starts from (JSON objects of ints and strings): the saved game of a
+		/// player who has seen the tutorial, unless the ints say otherwise.
 		public Player Saved(string ints, string strings = "{}")
 		{
+			ints = ints.Contains("\"TutorialSeen\"") ? ints : "{\"TutorialSeen\":1" + (ints == "{}" ? "" : ",") + ints.Substring(1);
 			File.WriteAllText(Settings["PLAYERPREFS_FILE"], "{\"ints\":" + ints + ",\"strings\":" + strings + "}");
 			return this;
 		}
 
 		Process Launch()
 		{
-			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Play.dll") + " " + FirstScene)
+			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Play.dll"))
 			{
 				RedirectStandardInput = true,
 				RedirectStandardOutput = true,

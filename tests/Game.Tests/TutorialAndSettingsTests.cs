@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -5,13 +7,20 @@ namespace Game.Tests
 	public class TutorialAndSettingsTests
 	{
 		[Fact]
-		public void TheTutorialIsMarkedSeenHidesTheBannerAndEndsInTheMatch()
+		public void TheFirstPlayButtonShowsTheTutorialOnceAndItGoesOnIntoTheChosenMatch()
 		{
-			Player player = new Player { FirstScene = "TutorialScene" };
-			string output = player.Run("call Tutorial.EndTutorial", "wait 0.5", "show");
+			Player player = new Player();
+			var screens = Player.Screens(MenuTests.Menu(player, TournamentTests.Then(new[] { "call SettingsScript.ToggleCountrySelection",
+				"call MenuVisibilityScript.modeSelectionVisibility ModeSelectionScreen" }.Concat(TournamentTests.Start("Tournament2", 0)).ToArray(),
+				"show", "call MenuVisibilityScript.LoadMatchScreen", "wait 0.5", "show", "call Tutorial.EndTutorial", "wait 0.5", "show",
+				"call MatchManager.PauseGame", "call MatchManager.ForfeitMatch", "wait 1", "call MenuVisibilityScript.LoadMatchScreen", "wait 0.5", "show")));
+			string target = Regex.Match(screens[0], "Target Score : (\\d+)").Groups[1].Value;
 
-			Assert.StartsWith("ads: banner hidden", output);
-			Assert.Contains("matchUI", Player.Screens(output)[0]);
+			Assert.Contains("tutorialText: HOW TO PLAY", screens[1]);
+			Assert.DoesNotContain("matchUI", screens[1]);
+			Assert.Contains("opponentScoreText: " + target + "\n", screens[2]);
+			Assert.Contains("matchUI", screens[3]);
+			Assert.DoesNotContain("tutorialText", screens[3]);
 			Assert.Equal(1, player.Int("TutorialSeen"));
 		}
 
