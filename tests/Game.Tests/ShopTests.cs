@@ -88,9 +88,8 @@ namespace Game.Tests
 		public void AfterALostMatchTheShopShowsItsPricesAndTheFreeCoinsTimer()
 		{
 			Player player = new Player().Saved("{}", India);
-			using (Player.Session session = player.Start())
+			using (Player.Session session = TournamentTests.Started(player, "Tournament2", 0))
 			{
-				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(TournamentTests.Start("Tournament2", 0)).ToArray());
 				TournamentTests.LoseAMatch(session);
 				Assert.Contains("powerShotPrice1: $0.99", session.Show("call MenuScreenScript.loadShop PowerShotsScreen", "wait 1"));
 				string screen = session.Show("call StoreVisibilityScript.showCoinScreen", "call StoreScript.ShowAds_store", "wait 0.5");

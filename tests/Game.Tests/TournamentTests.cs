@@ -128,9 +128,8 @@ namespace Game.Tests
 		{
 			Player player = new Player().Saved("{}", India);
 			string first;
-			using (Player.Session session = player.Start())
+			using (Player.Session session = Started(player, "Tournament3", 3))
 			{
-				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament3", 3)).ToArray());
 				first = LoseAMatch(session);
 			}
 			var screens = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament1",
@@ -157,9 +156,8 @@ namespace Game.Tests
 		public void LostMatchesUpdateThePointsTablesAndKnockOutTheLastTeams()
 		{
 			Player player = new Player().Saved("{}", India);
-			using (Player.Session session = player.Start())
+			using (Player.Session session = Started(player, "Tournament2", 0))
 			{
-				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament2", 0)).ToArray());
 				LoseAMatch(session);
 				Assert.Equal(8, Teams(LoseAMatch(session)).Distinct().Count());
 			}
@@ -167,9 +165,8 @@ namespace Game.Tests
 			Assert.Equal(2, player.Int("matchesPlayed"));
 
 			player = new Player().Saved("{}", India);
-			using (Player.Session session = player.Start())
+			using (Player.Session session = Started(player, "Tournament1", 0, "call TournamentScript.continueClicked"))
 			{
-				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament1", 0)).Concat(new[] { "call TournamentScript.continueClicked" }).ToArray());
 				for (int i = 0; i < 3; i++)
 				{
 					Assert.DoesNotContain("loseScreenPanel", LoseAMatch(session));
@@ -204,6 +201,14 @@ namespace Game.Tests
 			Assert.StartsWith("[6,", player.String("Opponent Teams Points"));
 		}
 
+		/// Launches, chooses the tournament and the team (Start), then runs the further commands, in a launch played a step at a time.
+		internal static Player.Session Started(Player player, string tournament, int team, params string[] more)
+		{
+			Player.Session session = player.Start();
+			session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start(tournament, team)).Concat(more).ToArray());
+			return session;
+		}
+
 		/// Launches, and continues the tournament in progress from the tournaments' card.
 		static Player.Session Continue(Player player, string tournament)
 		{
@@ -217,9 +222,8 @@ namespace Game.Tests
 		public void AResultAfterARelaunchIsCreditedToTheOpponentJustPlayed()
 		{
 			Player player = new Player().Saved("{}", India);
-			using (Player.Session session = player.Start())
+			using (Player.Session session = Started(player, "Tournament1", 0, "call TournamentScript.continueClicked"))
 			{
-				session.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(Start("Tournament1", 0)).Concat(new[] { "call TournamentScript.continueClicked" }).ToArray());
 				LoseAMatch(session);
 			}
 			string screen;
