@@ -328,6 +328,7 @@ public class Tournament1Script : TournamentScript
             PlayerPrefsX.SetIntArray("Opponent Teams Points", opponentPoints);
             menuvisibilityscript.preMatchScreenVisiblity();
 
+            opponentTeamMatchesList.Clear();
             for (int i = 0; i < 2; i++)
             {
                 for (int j = 0; j < 2; j++)
@@ -443,6 +444,7 @@ public class Tournament1Script : TournamentScript
                     tempArray[1] += 3;
                     PlayerPrefsX.SetIntArray("Opponent Teams Points", tempArray);
                 }
+                updatePointsTable();
             }
 
             if (GameConstants.matchesPlayed <= 3)

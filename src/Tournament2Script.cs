@@ -187,7 +187,7 @@ public GameObject pointsTally1;
 
 			if(GameConstants.matchesPlayed == 7)
 			{
-			
+				updatePointsTable ();
 			
 				if(PlayerPrefsX.GetStringArray("Tournament2 2nd Round Opponents").Length == 3)
 				{
@@ -450,6 +450,7 @@ public GameObject pointsTally1;
 		opponentTeamsList.Add (tempOpponent);
 		
 		opponentTeamsList = opponentTeamsList.OrderByDescending (p => p.TeamPoints).ThenBy (p => p.TeamName).ToList<OpponentTeams> ();
+		isPlayerQualified = false;
 		for(int i=0;i<=1;i++)
 		{
 			if(opponentTeamsList[i].TeamName != PlayerPrefs.GetString("PlayerTeam"))
@@ -621,9 +622,9 @@ GameConstants.setOpponentColor(Tournament2OpponentTeamText.text);
 		Tournament2Round2PointsPointsObjects[0].text = PlayerPrefsX.GetStringArray("Tournament2 Team Points")[0];
 		
 		
-		Tournament2Round2PointsTeamsObjects[1].text = PlayerPrefsX.GetStringArray("Tournament2 Team Names")[2];
-		Tournament2Round2PointsPlayedObjects[1].text = PlayerPrefsX.GetStringArray("Tournament2 Team Matches")[2];
-		Tournament2Round2PointsPointsObjects[1].text = PlayerPrefsX.GetStringArray("Tournament2 Team Points")[2];
+		Tournament2Round2PointsTeamsObjects[1].text = PlayerPrefsX.GetStringArray("Tournament2 Team Names")[1];
+		Tournament2Round2PointsPlayedObjects[1].text = PlayerPrefsX.GetStringArray("Tournament2 Team Matches")[1];
+		Tournament2Round2PointsPointsObjects[1].text = PlayerPrefsX.GetStringArray("Tournament2 Team Points")[1];
 		Tournament2Round2PointsTeamsObjects[2].gameObject.SetActive (false);
 		Tournament2Round2PointsPlayedObjects[2].gameObject.SetActive (false);
 		Tournament2Round2PointsPointsObjects[2].gameObject.SetActive (false);

@@ -220,6 +220,7 @@ public class Tournament3Script : TournamentScript {
 				updatePointsTableText();
 			}
 			if (GameConstants.matchesPlayed == 6) {
+				updatePointsTable();
 				if (PlayerPrefsX.GetStringArray("Tournament3 2nd Round Opponents").Length == 5) {
 					MatchText.text = "SUPER SIX";
 					GameConstants.matchesPlayed = 0;
@@ -528,6 +529,7 @@ public class Tournament3Script : TournamentScript {
 		opponentTeamsList.Add(tempOpponent);
 		opponentTeamsList = opponentTeamsList.OrderByDescending(p => p.TeamPoints).ThenBy(p => p.TeamName).ToList();
 
+		GameConstants.isSemiQualified = false;
 		for (int x = 0; x <= 3; x++) {
 			if (opponentTeamsList[x].TeamName == PlayerPrefs.GetString("PlayerTeam")) {
 				playerElement = x;

@@ -190,6 +190,7 @@ public class Tournament4Script1 : TournamentScript
             }
             if (GameConstants.matchesPlayed == 2)
             {
+                updatePointsTable();
                 if (PlayerPrefsX.GetStringArray("Tournament4 2nd Round Opponents").Length == 3)
                 {
                     GameConstants.matchesPlayed = 0;
@@ -238,7 +239,9 @@ public class Tournament4Script1 : TournamentScript
             {
                 MatchText.text = "FINAL MATCH";
                 GameConstants.matchesPlayed = -1;
+                string finalOpponent = PlayerPrefs.GetString("Tournament4 Final Opponent"); // the one chosen with the semi finals (setupSemis)
                 updatePoints2ndRound();
+                PlayerPrefs.SetString("Tournament4 Final Opponent", finalOpponent);
                 GameConstants.currentRound = 4;
                 setupFinal();
             }
@@ -304,6 +307,7 @@ public class Tournament4Script1 : TournamentScript
             }
         }
         PlayerPrefsX.SetStringArray("Tournament4 2nd Round Opponents", tempTeamList.ToArray());
+        GameConstants.isSemiQualified = false;
         for (int i = 0; i <= 3; i++)
         {
             if (opponentTeamsList[i].TeamName == PlayerPrefs.GetString("PlayerTeam"))

@@ -31,7 +31,7 @@ public class TournamentScript : MonoBehaviour
     private void Awake()
     {
         _inst = null;
-        if (_inst != null)
+        if (_inst == null)
         {
             _inst = this;
         }
@@ -91,6 +91,10 @@ public class TournamentScript : MonoBehaviour
         if (GameConstants.currentTournament == "Tournament3")
         {
             _tournament3Script.newGame(); ;
+        }
+        if (GameConstants.currentTournament == "Tournament4")
+        {
+            _tournament4Script.newGame();
         }
     }
 

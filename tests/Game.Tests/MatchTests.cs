@@ -13,7 +13,7 @@ namespace Game.Tests
 		static readonly string[] ToMatch = TournamentTests.Then(TournamentTests.Start("Tournament2", 0), "call MenuVisibilityScript.LoadMatchScreen", "wait 1");
 
 		/// A straight shot at every ball: a tap every 0.3 s of game time.
-		static IEnumerable<string> Bat(float seconds)
+		internal static IEnumerable<string> Bat(float seconds)
 		{
 			for (float t = 0; t < seconds; t += 0.3f)
 			{

@@ -118,6 +118,28 @@ namespace Game.Tests
 			return session.Show("call MenuVisibilityScript.loadMenuScreen", "call TournamentScript.nextOpponent");
 		}
 
+		/// Plays the match from the pre-match screen with a straight shot at every ball, wins it, and goes on.
+		internal static string WinAMatch(Player.Session session)
+		{
+			session.Show(new[] { "call MenuVisibilityScript.LoadMatchScreen", "wait 1" }.Concat(MatchTests.Bat(250)).ToArray());
+			return session.Show("call MenuVisibilityScript.loadMenuScreen", "call TournamentScript.nextOpponent");
+		}
+
+		/// Continues a saved tournament (the player's team, then names and values of its saved strings, lists in JSON),
+		/// plays its next match, won or lost, and returns the pre-match screen after it.
+		static string Next(string tournament, string team, string ints, bool win, params string[] values)
+		{
+			string strings = "{\"CountrySelected\":\"India\",\"Tournament in Progress\":\"" + tournament + "\",\"PlayerTeam\":\"" + team + "\"";
+			for (int i = 0; i < values.Length; i += 2)
+			{
+				strings += ",\"" + values[i] + "\":\"" + values[i + 1].Replace("\"", "\\\"") + "\"";
+			}
+			using (Player.Session session = Continue(new Player().Saved(ints, strings + "}"), tournament))
+			{
+				return win ? WinAMatch(session) : LoseAMatch(session);
+			}
+		}
+
 		static string[] Teams(string screen)
 		{
 			return Regex.Matches(screen, "team\\d+: (.*)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
@@ -232,7 +254,8 @@ namespace Game.Tests
 				screen = LoseAMatch(session);
 			}
 
-			Assert.Equal(2, Regex.Matches(screen, "points\\d: 3\n").Count);
+			// two losses, each opponent's win (3) and their own match (3 and 1)
+			Assert.Equal(new[] { "2", "4", "6" }, Regex.Matches(screen, "points\\d: (\\d+)\n").Select(m => m.Groups[1].Value).OrderBy(p => p));
 		}
 
 		[Fact]
@@ -292,6 +315,49 @@ namespace Game.Tests
 			Assert.Contains("MatchText: SEMI FINAL", screen);
 			Assert.Contains("Tournament2OpponentTeamText: Pakistan", screen);
 			Assert.Equal(new[] { "England", "India", "Pakistan", "Sri Lanka" }, Teams(screen));
+		}
+
+		const string Out = "loseScreenPanel: You are out of the tournament";
+
+		[Fact]
+		public void QualificationCountsTheLastMatchOfTheRound()
+		{
+			// Tri-Series: the opponents' own last match puts England level with India, and ahead by name
+			Assert.Contains(Out, Next("Tournament1", "India", "{\"matchesPlayed\":3,\"currentTeam\":1,\"Player Points\":5}", false,
+				"Current Tournament Teams", "[\"England\",\"Scotland\"]", "Tournament Matches", "[\"England\",\"Scotland\",\"England\",\"Scotland\"]",
+				"Opponent Teams Points", "[5,6,0]"));
+			// Power Cup, second qualifier round, and Champions Cup, group stage: the last results pass India
+			Assert.Contains(Out, Next("Tournament2", "India", "{\"matchesPlayed\":6,\"currentTeam\":6,\"Player Points\":10,\"Tournament2 Next Qualifier\":1}", false,
+				"Current Tournament Teams", "[\"Australia\",\"New Zealand\",\"South Africa\",\"Pakistan\",\"Sri Lanka\",\"England\",\"West Indies\"]",
+				"Opponent Teams Points", "[9,9,9,9,9,9,9,0]"));
+			Assert.Contains(Out, Next("Tournament3", "India", "{\"matchesPlayed\":5,\"currentTeam\":5,\"Player Points\":7}", false,
+				"Current Tournament Teams", "[\"Pakistan\",\"Sri Lanka\",\"Ireland\",\"U.A.E\",\"Scotland\",\"England\"]", "Opponent A Teams Points", "[6,6,6,6,6,6,0]",
+				"Group B Teams", "[\"Australia\",\"New Zealand\",\"South Africa\",\"West Indies\",\"Bangladesh\",\"Zimbabwe\",\"Afghanistan\"]",
+				"Opponent B Teams Points", "[0,0,0,0,0,0,0]"));
+			// Premier Knockout: the second qualifier's last match, won, lifts the player into the top four
+			Assert.Contains("MatchText: SEMI FINAL", Next("Tournament4", "Delhi Fighters", "{\"currentRound\":2,\"matchesPlayed\":1,\"currentTeam\":1,\"Player Points\":6}", true,
+				"Current Tournament Teams", "[\"Punjab Lions\",\"Chennai Strikers\",\"Kolkata Wildcats\",\"Mumbai Champions\",\"Rajasthan Warriors\",\"Bangalore Blasters\",\"Hyderabad Heroes\"]",
+				"Opponent Teams Points", "[7,0,7,7,7,0,0,0]", "Opponent Teams Round 2 Points", "[0,0,0,0]"));
+		}
+
+		[Fact]
+		public void TheRoundsAfterTheLeagueGoOnFromTheirOwnResults()
+		{
+			// Power Cup semi final: lost, the player is out though first by name at its start; won, the final's table holds the finalists
+			string[] semi = { "Tournament2 2nd Round Opponents", "[\"Pakistan\",\"England\",\"Sri Lanka\"]", "Opponent Teams Round 2 Points", "[0,0,0,0]" };
+			Assert.Contains(Out, Next("Tournament2", "India", "{\"currentRound\":2}", false, semi));
+			string screen = Next("Tournament2", "India", "{\"currentRound\":2}", true, semi);
+			Assert.Contains("MatchText: FINALS", screen);
+			Assert.Equal(new[] { "India", Regex.Match(screen, "Tournament2OpponentTeamText: (.*)").Groups[1].Value }.OrderBy(t => t), Teams(screen).OrderBy(t => t));
+			// Champions Cup: in the top four after an early Super Six match, fifth after the last
+			Assert.Contains(Out, Next("Tournament3", "India", "{\"currentRound\":2,\"matchesPlayed\":4,\"currentTeam\":4,\"Player Points\":2,\"isSemiQualified\":1}", false,
+				"Tournament3 2nd Round Opponents", "[\"Pakistan\",\"Sri Lanka\",\"Australia\",\"New Zealand\",\"South Africa\"]", "Opponent Teams Round 2 Points", "[5,5,5,5,0,0]"));
+			// Premier Knockout: the semi final won, the final is against a team of the other semi final
+			screen = Next("Tournament4", "Chennai Strikers", "{\"currentRound\":3,\"isSemiQualified\":1}", true,
+				"Tournament4 2nd Round Opponents", "[\"Bangalore Blasters\",\"Delhi Fighters\",\"Kolkata Wildcats\"]", "Opponent Teams Round 2 Points", "[0,0,0,0]",
+				"Tournament4 SemiFinal Opponent", "Bangalore Blasters", "Tournament4 SemiFinal 2 Opponent", "Delhi Fighters", "Tournament4 SemiFinal 3 Opponent", "Kolkata Wildcats");
+			Assert.Contains("MatchText: FINAL MATCH", screen);
+			Assert.Matches("FinalTeam2: (Delhi Fighters|Kolkata Wildcats)\n", screen);
 		}
 	}
 }
