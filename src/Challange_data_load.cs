@@ -108,7 +108,7 @@ public class Challange_data_load : MonoBehaviour {
 				}
 					WWW req = new WWW(url);
 					yield return req;
-					if(req.error==null)
+					if(req.error==null && MiniJSONModified.jsonDecode(req.text)!=null)
 					{
 							Hashtable onlineData = (Hashtable)MiniJSONModified.jsonDecode(req.text);
 							
@@ -158,7 +158,7 @@ public class Challange_data_load : MonoBehaviour {
 									
 					WWW req = new WWW(url);
 					yield return req;
-					if(req.error==null)
+					if(req.error==null && MiniJSONModified.jsonDecode(req.text)!=null)
 					{
 							Hashtable onlineData = (Hashtable)MiniJSONModified.jsonDecode(req.text);
 							

@@ -41,7 +41,7 @@ public class ChallengeScript : MonoBehaviour {
         }
         else
         {
-            for(int i=0;i<=4;i++)
+            for(int i=0;i<=19;i++)
             {
                 playBtns[i].image.color = Color.white;
                 playBtns[i].enabled = true;

@@ -145,8 +145,8 @@ public class IntroScript : MonoBehaviour
 
                 if (extrasHT["IncentivisedPowershots"] != null)
                 {
-                    int.TryParse(extrasHT["IncentivisedPowershots"].ToString().Trim(), out powerShots_temp);
-                    GameConstants.IncentivisedDynamicPowershotCount = powerShots_temp;
+                    if (int.TryParse(extrasHT["IncentivisedPowershots"].ToString().Trim(), out powerShots_temp))
+                        GameConstants.IncentivisedDynamicPowershotCount = powerShots_temp;
                 }
 
 				if (extrasHT["baidu_interstitial"] != null)

@@ -67,7 +67,8 @@ public class PrizesSignIn : MonoBehaviour
 				WWW PrizePop = new WWW (prizes ["prize_popup"].ToString ());
 				yield return PrizePop;
 				GameConstants.prizesSignPopupLink = PrizePop;
-				ShowPopup ();
+				if (PrizePop.error == null)
+					ShowPopup ();
 			}
 
 			if (prizes ["prize_signin_yoyo"] != null)
@@ -132,6 +133,7 @@ public class PrizesSignIn : MonoBehaviour
 		sendEmail.SendMyData ();
 		GameConstants.autoSignIn = true;
 		popup.gameObject.SetActive (false);				
+		StartCoroutine (GetMyImage ());
 	}
 
 	void authenticationFailedEvent (string error = null)

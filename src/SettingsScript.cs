@@ -167,6 +167,7 @@ public class SettingsScript : MonoBehaviour {
 					if(success)
 					{
 						authenticationSucceededEvent(null);
+						Social.ShowAchievementsUI();
 					}
 					else
 					{
@@ -200,6 +201,7 @@ public class SettingsScript : MonoBehaviour {
 					if(success)
 					{
 						authenticationSucceededEvent(null);
+						Social.ShowLeaderboardUI();
 					}
 					else
 					{

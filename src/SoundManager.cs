@@ -23,6 +23,8 @@ public class SoundManager : MonoBehaviour {
 			source01 = tempSource;
 			source02 = tempSource;
 			source03 = tempSource;
+		} else if (INSTANCE != this) {
+			Destroy (gameObject);
 		}
 
 		if (GameConstants.soundStatus == 1) {

@@ -15,7 +15,7 @@ public class WaVTimer : MonoBehaviour
     {
         if (PlayerPrefsX.GetBool("VideoTimer"))
         {
-            mins = 59 - (System.DateTime.Now.Minute - PlayerPrefs.GetInt("CurrentMinute")) %60;
+            mins = 59 - (System.DateTime.Now.Minute - PlayerPrefs.GetInt("CurrentMinute") + 60) %60;
             if(mins==60)
             {
                 mins = 0;
@@ -25,7 +25,7 @@ public class WaVTimer : MonoBehaviour
             {
                 secs = 0;
             }
-            hour.text = string.Format("{0:00}", (3 - (System.DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour")))) + " : ";
+            hour.text = string.Format("{0:00}", (3 - ((System.DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour")) * 60 + System.DateTime.Now.Minute - PlayerPrefs.GetInt("CurrentMinute") + 1440) % 1440 / 60)) + " : ";
             minute.text = string.Format("{0:00}", mins) + " : ";
             sec.text = string.Format("{0:00}", secs);
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Prime31;
 using UnityEngine;
 using UnityEngine.UI;
@@ -82,6 +83,14 @@ namespace Game.Tests
 			Assert.Equal(150, player.Int("totalUserCoins"));
 			Assert.Equal(15, player.Int("PowerShotbalance"));
 			Assert.Equal(1, player.Int("VideoTimer"));
+
+			// A video watched at minute 59 of the hour before: the timer shows what is left of its four hours, in minutes under 60
+			DateTime now = DateTime.Now, start = now.AddMinutes(-now.Minute - 1);
+			player = new Player().Saved("{\"VideoTimer\":1,\"CurrentHour\":" + start.Hour + ",\"CurrentMinute\":59,\"CurrentDay\":" + now.Day + ",\"CurrentMonth\":" + now.Month
+				+ ",\"CurrentYear\":" + now.Year + "}", India);
+			Match left = Regex.Match(Player.Screens(Shop(player, "call StoreVisibilityScript.showCoinScreen", "show"))[0], "hour: 0(\\d) : \nminute: ([0-5]\\d) : ");
+			Assert.True(left.Success);
+			Assert.InRange(int.Parse(left.Groups[1].Value) * 60 + int.Parse(left.Groups[2].Value) + (DateTime.Now - start).TotalMinutes, 238, 241);
 		}
 
 		[Fact]

@@ -57,12 +57,16 @@ namespace Game.Tests
 		{
 			Player player = new Player().Saved("{\"GPGSDismissed\":1}");
 			string server = OwnServer(player);
+			// The profile service answers with the player's picture
+			Directory.CreateDirectory(Path.Combine(server, "data/entry/api/user"));
+			File.WriteAllText(Path.Combine(server, "data/entry/api/user/local-player"), "{\"entry\":{\"gphoto$thumbnail\":{\"$t\":\"http://lh3.example/me.jpg\"}}}");
 			string output = player.Run("wait 1", "show", "call PrizesSignIn.GPlusSignin", "wait 1", "show", "call IntroScript.StartGame", "wait 1", "show");
 			var screens = Player.Screens(output);
 
 			Assert.Contains("popup\n", screens[0]);
 			Assert.Contains("sign-in: signed in as Local Player", output);
 			Assert.DoesNotContain("popup", screens[1]);
+			Assert.Contains("gSignOutSprite\ntapContinue", screens[1]);
 			Assert.Contains("WWW OK! EMAIL DATA ok", output);
 			Assert.Contains("contestMode=register&game_id=pct20_android&googleId=local-player", File.ReadAllText(Path.Combine(server, "submit")));
 			Assert.DoesNotContain("yoyoMain", screens[2]);
