@@ -168,7 +168,7 @@ public class BowlerScript : MonoBehaviour {
                     ballNumber = UnityEngine.Random.Range(1, 8);
                 }
 
-                if (PlayerPrefs.GetString("Tournament in Progress") == "Tournament4" && Knockout_challenges._Current_PremierMatch == 1)
+                if (PlayerPrefs.GetString("Tournament in Progress") == "Tournament4" && Knockout_challenges._Current_PremierMatch == 1 && !MatchManager.isWideBall)
                {
                     ballNumber = 1;
                 }
@@ -429,6 +429,7 @@ public class BowlerScript : MonoBehaviour {
 					bowlerTypes [4].gameObject.SetActive (true);
 					bowlerAnimValue = 4;
 					GameConstants.playBallNumber = 4;
+					bowlerNum = 5;
 					break;
 				}
 			} else {
@@ -464,6 +465,7 @@ public class BowlerScript : MonoBehaviour {
 					bowlerTypes [9].gameObject.SetActive (true);
 					bowlerAnimValue = 9;
 					GameConstants.playBallNumber = 9;
+					bowlerNum = 5;
 					break;
 				}
 
@@ -502,6 +504,7 @@ public class BowlerScript : MonoBehaviour {
 					bowlerTypes [19].gameObject.SetActive (true);
 					bowlerAnimValue = 19;
 					GameConstants.playBallNumber = 19;
+					bowlerNum = 5;
 					break;
 				}
 
@@ -538,6 +541,7 @@ public class BowlerScript : MonoBehaviour {
 					bowlerTypes [14].gameObject.SetActive (true);
 					bowlerAnimValue = 14;
 					GameConstants.playBallNumber = 14;
+					bowlerNum = 5;
 					break;
 				}
 

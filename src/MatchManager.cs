@@ -1262,7 +1262,7 @@ public class MatchManager : MonoBehaviour
 
 			float runRate = yourScore / (yourOver * 6f + BowlerScript.currentBall) * 6f;
 
-			if (runRate == Mathf.Infinity)
+			if (runRate == Mathf.Infinity || float.IsNaN(runRate))
 			{
 				runRate = 0;
 			}
@@ -1806,7 +1806,7 @@ public class MatchManager : MonoBehaviour
 			else
 			{
 				float ownRunrate = yourScore / (yourOver * 6f + BowlerScript.currentBall) * 6f;
-				if (ownRunrate == Mathf.Infinity)
+				if (ownRunrate == Mathf.Infinity || float.IsNaN(ownRunrate))
 				{
 					ownRunrate = 0;
 				}
@@ -2115,7 +2115,7 @@ public class MatchManager : MonoBehaviour
 				else
 				{
 					float ownRunrate = yourScore / (yourOver * 6f + BowlerScript.currentBall) * 6f;
-					if (ownRunrate == Mathf.Infinity)
+					if (ownRunrate == Mathf.Infinity || float.IsNaN(ownRunrate))
 					{
 						ownRunrate = 0;
 					}
@@ -2404,9 +2404,9 @@ public class MatchManager : MonoBehaviour
 				{
 					if (GameConstants.isNormalMode || GameConstants.isChallengeMode)
 					{
-						CareerScript.LoseAllOut++;
+						CareerScript.LoseOverExhausted++;
 						lose_over_exhausted = true;
-						Lose_all_out = true;
+						Lose_all_out = false;
 					}
 
 					StartCoroutine(DelayLose());
@@ -3744,6 +3744,7 @@ public class MatchManager : MonoBehaviour
 
 	public void SkipRevive()
 	{
+		reviveButtonPressed = true;
 		Time.timeScale = 1f;
 		GAHelper.LogEvent("Revive - skip");
 		

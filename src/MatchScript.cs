@@ -816,7 +816,7 @@ public class MatchScript : MonoBehaviour
 		public void PowerShot ()
 		{ 
 		if (ispowerShotActive) {
-			if (StoreHelper.totalPowerShots > 0) {
+			if (StoreHelper.totalPowerShots > 0 || isPowerShot) {
 
 							if (isPowerShot == false) {
 				StoreHelper.totalPowerShots--;

@@ -55,6 +55,7 @@ public class ScoreGeneratorScript : MonoBehaviour
             opponentScore = 30;
 
         ScoreGeneratorScript.opponentScore = opponentScore;
+        originalScore = opponentScore;
 
         return opponentScore;
     }

@@ -130,6 +130,23 @@ namespace Game.Tests
 			string screen = Player.Screens(Play(player, new[] { "wait 2.6", "call MatchScript.PowerShot", "wait 1", "show" }))[0];
 			Assert.Contains("storePanel", screen);
 			Assert.Contains("pausePanel", screen);
+
+			player = new Player().Saved("{\"First Time Play\":1,\"PowerShotbalance\":1}", India);
+			screen = Player.Screens(Play(player, new[] { "wait 2.6", "call MatchScript.PowerShot", "call MatchScript.PowerShot", "wait 1", "show" }))[0];
+			Assert.DoesNotContain("pausePanel", screen);
+			Assert.DoesNotContain("sptPowerShotActive", screen);
+			Assert.Equal(1, player.Int("PowerShotbalance"));
+		}
+
+		[Fact]
+		public void ABowlingCoachFromTheShopAndTheBookieLowerTheTargetByTheBookiesShare()
+		{
+			Player player = new Player().Saved("{\"totalUserCoins\":2000}", India);
+			var screens = Player.Screens(MenuTests.Menu(player, TournamentTests.Then(TournamentTests.Start("Tournament2", 0), "show",
+				"call MenuScreenScript.loadShop TrainerScreenBowling", "wait 1", "call StoreScript.buyTrainers Bowling", "call StoreVisibilityScript.DestroyShop",
+				"wait 1", "call MenuScreenScript.activateBookie", "call MenuVisibilityScript.LoadMatchScreen", "wait 1", "show")));
+			int target = int.Parse(Regex.Match(screens[0], "Target Score : (\\d+)").Groups[1].Value);
+			Assert.Contains("opponentScoreText: " + (target - (int)System.Math.Ceiling(0.3 * target)) + "\n", screens[1]);
 		}
 
 		[Fact]
