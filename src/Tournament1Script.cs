@@ -12,9 +12,9 @@ public class Tournament1Script : TournamentScript
     public int playerNo = -1;
     public int[] opponentPoints = new int[3];
 
-    private string[] temp1 = new string[3];
-    private string[] temp2 = new string[3];
-    private string[] temp3 = new string[3];
+    private string[] teamNames = new string[3];
+    private string[] teamMatches = new string[3];
+    private string[] teamPoints = new string[3];
     public List<OpponentTeams> opponentTeamsList = new List<OpponentTeams>();
     public List<string> opponentTeamMatchesList = new List<string>();
     public List<string> tempTeamList = new List<string>();
@@ -133,8 +133,8 @@ public class Tournament1Script : TournamentScript
                 PlayerPrefs.SetString("PlayerTeamTemp", tournament1Teams[teamNo]);
                 isPlayerTeamSelected = true;
                 playerNo = teamNo;
-                string[] tempDict = { "Team Name", tournament1Teams[teamNo] };
-                FlurryHelper.LogEvent("Team Selected", tempDict);
+                string[] eventParams = { "Team Name", tournament1Teams[teamNo] };
+                FlurryHelper.LogEvent("Team Selected", eventParams);
                 MenuVisibilityScript.instance.RandomOpponentButton.SetActive(true);
 
                 StopCoroutine("Blinker");
@@ -521,15 +521,15 @@ public class Tournament1Script : TournamentScript
             Tournament1PointsPointsObjects[i].text = opponentTeamsList[i].TeamPoints.ToString();
             Tournament1PointsPointsObjects_blue[i].text = opponentTeamsList[i].TeamPoints.ToString();
 
-            temp1[i] = opponentTeamsList[i].TeamName;
-            temp2[i] = GameConstants.matchesPlayed.ToString();
-            temp3[i] = opponentTeamsList[i].TeamPoints.ToString();
+            teamNames[i] = opponentTeamsList[i].TeamName;
+            teamMatches[i] = GameConstants.matchesPlayed.ToString();
+            teamPoints[i] = opponentTeamsList[i].TeamPoints.ToString();
         }
-        PlayerPrefsX.SetStringArray("Tournament1 Team Names", temp1);
-        PlayerPrefsX.SetStringArray("Tournament1 Team Matches", temp2);
-        PlayerPrefsX.SetStringArray("Tournament1 Team Points", temp3);
+        PlayerPrefsX.SetStringArray("Tournament1 Team Names", teamNames);
+        PlayerPrefsX.SetStringArray("Tournament1 Team Matches", teamMatches);
+        PlayerPrefsX.SetStringArray("Tournament1 Team Points", teamPoints);
 
-        for (int i = 0; i < temp1.Length; i++)
+        for (int i = 0; i < teamNames.Length; i++)
         {
 
             if (PlayerPrefsX.GetStringArray("Tournament1 Team Names")[i] == PlayerPrefs.GetString("PlayerTeam"))

@@ -30,7 +30,7 @@ public GameObject pointsTally1;
 	private List<string> tempTeamList = new List<string>();
 	public static bool isPlayerQualified;
 	public static bool _Nextqualifier { get { return PlayerPrefs.GetInt ("Tournament2 Next Qualifier") == 1; } set { PlayerPrefs.SetInt ("Tournament2 Next Qualifier", value ? 1 : 0); } }
-	private string[] temp1=new string[4],temp2=new string[4],temp3=new string[4];
+	private string[] teamNames=new string[4],teamMatches=new string[4],teamPoints=new string[4];
 	public GameObject Team_selection_continue;
 	public static Tournament2Script _inst;
 	public Sprite[] _Flags;
@@ -87,17 +87,17 @@ public GameObject pointsTally1;
 
 		selected_text [teamNo].color = new Color (0.05f,0.20f,0.32f,1f);
 
-		string[] sample = new string[2];
-		sample[0] = "Team Name";
-		sample[1] = tournament2Teams[teamNo];
-		FlurryHelper.LogEvent("Team Selected",sample);
+		string[] eventParams = new string[2];
+		eventParams[0] = "Team Name";
+		eventParams[1] = tournament2Teams[teamNo];
+		FlurryHelper.LogEvent("Team Selected",eventParams);
 
 		if(PlayerPrefs.GetString("Tournament in Progress") == "Tournament2")
 		{
-			string[] sample2 = new string[2];
-			sample2[0] = "Team Name";
-			sample2[1] = tournament2Teams[teamNo];
-			FlurryHelper.LogEvent("PC - Team Selected",sample2);
+			string[] tournamentEventParams = new string[2];
+			tournamentEventParams[0] = "Team Name";
+			tournamentEventParams[1] = tournament2Teams[teamNo];
+			FlurryHelper.LogEvent("PC - Team Selected",tournamentEventParams);
 		}
 
 		Team_selection_continue.SetActive (true);	
@@ -469,14 +469,14 @@ public GameObject pointsTally1;
 			Tournament2Round2PointsTeamsObjects[i].text = opponentTeamsList[i].TeamName;
 			Tournament2Round2PointsPlayedObjects[i].text = GameConstants.matchesPlayed.ToString();
 			Tournament2Round2PointsPointsObjects[i].text = opponentTeamsList[i].TeamPoints.ToString();
-			temp1[i] = opponentTeamsList[i].TeamName;
-			temp2[i] = GameConstants.matchesPlayed.ToString();
-			temp3[i] = opponentTeamsList[i].TeamPoints.ToString();
+			teamNames[i] = opponentTeamsList[i].TeamName;
+			teamMatches[i] = GameConstants.matchesPlayed.ToString();
+			teamPoints[i] = opponentTeamsList[i].TeamPoints.ToString();
 		}
 
-		PlayerPrefsX.SetStringArray("Tournament2 Team Names",temp1);
-		PlayerPrefsX.SetStringArray("Tournament2 Team Matches",temp2);
-		PlayerPrefsX.SetStringArray("Tournament2 Team Points",temp3);
+		PlayerPrefsX.SetStringArray("Tournament2 Team Names",teamNames);
+		PlayerPrefsX.SetStringArray("Tournament2 Team Matches",teamMatches);
+		PlayerPrefsX.SetStringArray("Tournament2 Team Points",teamPoints);
 		
 		
 	}

@@ -182,8 +182,8 @@ public class Tournament3Script : TournamentScript {
 		}
 		PlayerPrefsX.SetStringArray("Group A Teams", grpATeams);
 		PlayerPrefsX.SetStringArray("Group B Teams", grpBTeams);
-		string[] temptempTeams = PlayerPrefsX.GetStringArray("Group A Teams");
-		removeEntry1(temptempTeams, PlayerPrefs.GetString("PlayerTeam"));
+		string[] groupATeams = PlayerPrefsX.GetStringArray("Group A Teams");
+		removeEntry1(groupATeams, PlayerPrefs.GetString("PlayerTeam"));
 	}
 
 

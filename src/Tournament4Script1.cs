@@ -34,9 +34,9 @@ public class Tournament4Script1 : TournamentScript
     System.Collections.Generic.List<OpponentTeams> opponentTeamsList = new System.Collections.Generic.List<OpponentTeams>();
     System.Collections.Generic.List<OpponentTeams> opponent2TeamsList = new System.Collections.Generic.List<OpponentTeams>();
     System.Collections.Generic.List<string> tempTeamList = new System.Collections.Generic.List<string>();
-    string[] temp1 = new string[4];
-    string[] temp2 = new string[4];
-    string[] temp3 = new string[4];
+    string[] teamNames = new string[4];
+    string[] teamMatches = new string[4];
+    string[] teamPoints = new string[4];
 
     public static bool isPlayerQualified;
 
@@ -421,13 +421,13 @@ public class Tournament4Script1 : TournamentScript
             Tournament4Round2PointsPlayedObjects[i].text = GameConstants.matchesPlayed.ToString();
             Tournament4Round2PointsPointsObjects[i].text = opponentTeamsList[i].TeamPoints.ToString();
 
-            temp1[i] = opponentTeamsList[i].TeamName;
-            temp2[i] = GameConstants.matchesPlayed.ToString();
-            temp3[i] = opponentTeamsList[i].TeamPoints.ToString();
+            teamNames[i] = opponentTeamsList[i].TeamName;
+            teamMatches[i] = GameConstants.matchesPlayed.ToString();
+            teamPoints[i] = opponentTeamsList[i].TeamPoints.ToString();
         }
-        PlayerPrefsX.SetStringArray("Tournament4 Team Names", temp1);
-        PlayerPrefsX.SetStringArray("Tournament4 Team Matches", temp2);
-        PlayerPrefsX.SetStringArray("Tournament4 Team Points", temp3);
+        PlayerPrefsX.SetStringArray("Tournament4 Team Names", teamNames);
+        PlayerPrefsX.SetStringArray("Tournament4 Team Matches", teamMatches);
+        PlayerPrefsX.SetStringArray("Tournament4 Team Points", teamPoints);
     }
 
     private void updatePointsText2ndRound()
