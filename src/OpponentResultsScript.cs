@@ -4,9 +4,6 @@ using System;
 public class OpponentResultsScript : MonoBehaviour
 {
 
-	public OpponentResultsScript(){
-
-	}
 		//==============================================
 	// Tournament 2 
 	//==============================================

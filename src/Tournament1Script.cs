@@ -353,8 +353,7 @@ public class Tournament1Script : TournamentScript
 
     public int randomizeNumber()
     {
-        int randomNo = UnityEngine.Random.Range(0, 14);
-        return randomNo;
+        return UnityEngine.Random.Range(0, 14);
     }
 
     public void autoSelectTeam()
@@ -656,7 +655,7 @@ public class Tournament1Script : TournamentScript
                 break;
         }
 
-        int scores = ScoreGeneratorScript._inst.GenerateScore();
+        ScoreGeneratorScript._inst.GenerateScore();
         OpponentTextScript.callEnable = true;
         GameConstants.setOpponentColor(Tournament1OpponentTeamText.text);
 
@@ -819,7 +818,7 @@ public class Tournament1Script : TournamentScript
         }
 
         GameConstants.setOpponentColor(Tournament1OpponentTeamText.text);
-        int scores = ScoreGeneratorScript._inst.GenerateScore();
+        ScoreGeneratorScript._inst.GenerateScore();
         OpponentTextScript.callEnable = true;
     }
 

@@ -544,7 +544,7 @@ public GameObject pointsTally1;
 				break;
 
 			}
-	int score =ScoreGeneratorScript._inst.GenerateScore();
+	ScoreGeneratorScript._inst.GenerateScore();
 OpponentTextScript.callEnable = true;
 GameConstants.setOpponentColor(Tournament2OpponentTeamText.text);       
 		}
@@ -694,7 +694,7 @@ GameConstants.setOpponentColor(Tournament2OpponentTeamText.text);
 			break;
 			
 		}
-        int score =ScoreGeneratorScript._inst.GenerateScore();
+        ScoreGeneratorScript._inst.GenerateScore();
 OpponentTextScript.callEnable = true;
 GameConstants.setOpponentColor(Tournament2OpponentTeamText.text);
 		GameConstants.isFinal = true;

@@ -77,7 +77,7 @@ public class Tournament3Script : TournamentScript {
 		playerselectionscript = GameObject.Find("PlayerSelectionScript").GetComponent<PlayerSelectionScript>();
 		opponentresultsscript = GetComponent<OpponentResultsScript>();
 		for (int i = 0; i < selected_circle.Length; i++) {
-			selected_text[i].color = new Color(Vector4.one.x, Vector4.one.y, Vector4.one.z, Vector4.one.w);
+			selected_text[i].color = Vector4.one;
 			selected_circle[i].color = new Color(0.05f, 0.20f, 0.32f, 1f);
 			selected_patch[i].color = new Color(0.05f, 0.20f, 0.32f, 1f);
 		}
@@ -99,7 +99,7 @@ public class Tournament3Script : TournamentScript {
 		FlurryHelper.LogEvent("Team Selected", eventParams);
 
 		for (int i = 0; i < selected_circle.Length; i++) {
-			selected_text[i].color = new Color(Vector4.one.x, Vector4.one.y, Vector4.one.z, Vector4.one.w);
+			selected_text[i].color = Vector4.one;
 			selected_circle[i].color = new Color(0.05f, 0.20f, 0.32f, 1f);
 			selected_patch[i].color = new Color(0.05f, 0.20f, 0.32f, 1f);
 		}
@@ -505,7 +505,7 @@ public class Tournament3Script : TournamentScript {
 		}
 
 		#endregion
-		int tempScore = ScoreGeneratorScript._inst.GenerateScore();
+		ScoreGeneratorScript._inst.GenerateScore();
 		OpponentTextScript.callEnable = true;
 		GameConstants.setOpponentColor(Tournament3OpponentTeamText.text);
 		flagImage.sprite = setCountryFlag(PlayerPrefs.GetString("PlayerTeam"));
@@ -681,7 +681,7 @@ public class Tournament3Script : TournamentScript {
 					OpponentTeamImage.sprite = _Flags[13];
 					break;
 			}
-			int tempScore = ScoreGeneratorScript._inst.GenerateScore();
+			ScoreGeneratorScript._inst.GenerateScore();
 			OpponentTextScript.callEnable = true;
 			GameConstants.setOpponentColor(Tournament3OpponentTeamText.text);
 			flagImage.sprite = setCountryFlag(PlayerPrefs.GetString("PlayerTeam"));
@@ -717,13 +717,12 @@ public class Tournament3Script : TournamentScript {
 		points_4.gameObject.SetActive(true);
 
 		Tournament3PlayerText.text = PlayerPrefs.GetString("PlayerTeam");
-		int tempScore = ScoreGeneratorScript._inst.GenerateScore();
+		int score = ScoreGeneratorScript._inst.GenerateScore();
 		SemisTeam1.text = PlayerPrefs.GetString("PlayerTeam");
 		SemisTeam2.text = PlayerPrefs.GetString("Tournament3 SemiFinal Opponent");
 		SemisTeam3.text = PlayerPrefs.GetString("Tournament3 SemiFinal 2 Opponent");
 		SemisTeam4.text = PlayerPrefs.GetString("Tournament3 SemiFinal 3 Opponent");
 
-		string score = tempScore.ToString();
 		Target_score.text = "Target Score:\n" + score + " in 10 overs";
 
 		Semifinal_our_team_name.text = PlayerPrefs.GetString("PlayerTeam");
@@ -836,12 +835,11 @@ public class Tournament3Script : TournamentScript {
 		semisFinalsPanel.SetActive(true);
 		finalsPanel.SetActive(true);
 		semisPanel.SetActive(false);
-		int tempScore = ScoreGeneratorScript._inst.GenerateScore();
+		int score = ScoreGeneratorScript._inst.GenerateScore();
 		Tournament3PlayerText.text = PlayerPrefs.GetString("PlayerTeam");
 		FinalTeam1.text = PlayerPrefs.GetString("PlayerTeam");
 		FinalTeam2.text = PlayerPrefs.GetString("Tournament3 Final Opponent");
 
-		string score = tempScore.ToString();
 		Target_score.text = "Target Score:\n" + score + " in 10 overs";
 
 		Semifinal_our_team_name.text = FinalTeam1.text;

@@ -90,7 +90,7 @@ public class TournamentScript : MonoBehaviour
         }
         if (GameConstants.currentTournament == "Tournament3")
         {
-            _tournament3Script.newGame(); ;
+            _tournament3Script.newGame();
         }
         if (GameConstants.currentTournament == "Tournament4")
         {
