@@ -2154,8 +2154,8 @@ public class MatchManager : MonoBehaviour
 					SpriteAnimation._inst.Change_the_boards();
 				}
 
-				int temp_cast = PlayerPrefs.GetInt("Overs_of_super_overs");
-				if (temp_cast.Equals(yourOver))
+				int overs = PlayerPrefs.GetInt("Overs_of_super_overs");
+				if (overs.Equals(yourOver))
 				{
 					// Power shots earned from the points of the innings
 					if (Points_in_game < 25)
@@ -2209,7 +2209,7 @@ public class MatchManager : MonoBehaviour
 					}
 
 					//---------------------------------------------------------------------------
-					if (temp_cast == 3)
+					if (overs == 3)
 					{
 						FlurryHelper.LogEvent("SS - 3 Overs - Match End", new[]
 						{
@@ -2217,7 +2217,7 @@ public class MatchManager : MonoBehaviour
 							"Power Shots earned", (StoreHelper.totalPowerShots - beforePowerShots).ToString()
 						});
 					}
-					else if (temp_cast == 5)
+					else if (overs == 5)
 					{
 						FlurryHelper.LogEvent("SS - 5 Overs - Match End", new[]
 						{
@@ -2225,7 +2225,7 @@ public class MatchManager : MonoBehaviour
 							(StoreHelper.totalPowerShots - beforePowerShots).ToString()
 						});
 					}
-					else if (temp_cast == 10)
+					else if (overs == 10)
 					{
 						FlurryHelper.LogEvent("SS - 10 Overs - Match End", new[]
 						{
@@ -2246,7 +2246,7 @@ public class MatchManager : MonoBehaviour
 							PlayerPrefs.SetInt("Highest_points", Points_in_game);
 							PlayerPrefs.Save();
 
-							if (temp_cast == 3)
+							if (overs == 3)
 							{
 								PlayerPrefs.SetInt("SuperOver3", Points_in_game);
 								PlayerPrefs.Save();
@@ -2255,7 +2255,7 @@ public class MatchManager : MonoBehaviour
 
 							}
 
-							if (temp_cast == 5)
+							if (overs == 5)
 							{
 								PlayerPrefs.SetInt("SuperOver5", Points_in_game);
 								PlayerPrefs.Save();
@@ -2263,7 +2263,7 @@ public class MatchManager : MonoBehaviour
 								Social.ReportScore(Points_in_game, "SUPER_OVER_5_LEADERBOARD_ID", success => { });
 							}
 
-							if (temp_cast == 10)
+							if (overs == 10)
 							{
 								PlayerPrefs.SetInt("SuperOver10", Points_in_game);
 								PlayerPrefs.Save();
@@ -2277,7 +2277,7 @@ public class MatchManager : MonoBehaviour
 						PlayerPrefs.SetInt("Highest_points", Points_in_game);
 						PlayerPrefs.Save();
 
-						if (temp_cast == 3)
+						if (overs == 3)
 						{
 							PlayerPrefs.SetInt("SuperOver3", Points_in_game);
 							PlayerPrefs.Save();
@@ -2285,7 +2285,7 @@ public class MatchManager : MonoBehaviour
 							Social.ReportScore(Points_in_game, "SUPER_OVER_3_LEADERBOARD_ID", success => { });
 						}
 
-						if (temp_cast == 5)
+						if (overs == 5)
 						{
 							PlayerPrefs.SetInt("SuperOver5", Points_in_game);
 							PlayerPrefs.Save();
@@ -2293,7 +2293,7 @@ public class MatchManager : MonoBehaviour
 							Social.ReportScore(Points_in_game, "SUPER_OVER_5_LEADERBOARD_ID", success => { });
 						}
 
-						if (temp_cast == 10)
+						if (overs == 10)
 						{
 							PlayerPrefs.SetInt("SuperOver10", Points_in_game);
 							PlayerPrefs.Save();
@@ -2452,7 +2452,7 @@ public class MatchManager : MonoBehaviour
 				else if (Points_in_game >= 300)
 					calculated_powerShots = 12;
 
-				int temp_cast = PlayerPrefs.GetInt("Overs_of_super_overs");
+				int overs = PlayerPrefs.GetInt("Overs_of_super_overs");
 
 				if (calculated_powerShots > 5 && !AchievementsScript.isPowerShotMan)
 				{
@@ -2471,7 +2471,7 @@ public class MatchManager : MonoBehaviour
 						PlayerPrefs.SetInt("Highest_points", Points_in_game);
 						PlayerPrefs.Save();
 
-						if (temp_cast == 3)
+						if (overs == 3)
 						{
 							PlayerPrefs.SetInt("SuperOver3", Points_in_game);
 							PlayerPrefs.Save();
@@ -2479,7 +2479,7 @@ public class MatchManager : MonoBehaviour
 							Social.ReportScore(Points_in_game, "SUPER_OVER_3_LEADERBOARD_ID", success => { });
 						}
 
-						if (temp_cast == 5)
+						if (overs == 5)
 						{
 							PlayerPrefs.SetInt("SuperOver5", Points_in_game);
 							PlayerPrefs.Save();
@@ -2487,7 +2487,7 @@ public class MatchManager : MonoBehaviour
 							Social.ReportScore(Points_in_game, "SUPER_OVER_5_LEADERBOARD_ID", success => { });
 						}
 
-						if (temp_cast == 10)
+						if (overs == 10)
 						{
 							PlayerPrefs.SetInt("SuperOver10", Points_in_game);
 							PlayerPrefs.Save();
@@ -2501,7 +2501,7 @@ public class MatchManager : MonoBehaviour
 					PlayerPrefs.SetInt("Highest_points", Points_in_game);
 					PlayerPrefs.Save();
 
-					if (temp_cast == 3)
+					if (overs == 3)
 					{
 						PlayerPrefs.SetInt("SuperOver3", Points_in_game);
 						PlayerPrefs.Save();
@@ -2509,7 +2509,7 @@ public class MatchManager : MonoBehaviour
 						Social.ReportScore(Points_in_game, "SUPER_OVER_3_LEADERBOARD_ID", success => { });
 					}
 
-					if (temp_cast == 5)
+					if (overs == 5)
 					{
 						PlayerPrefs.SetInt("SuperOver5", Points_in_game);
 						PlayerPrefs.Save();
@@ -2517,7 +2517,7 @@ public class MatchManager : MonoBehaviour
 						Social.ReportScore(Points_in_game, "SUPER_OVER_5_LEADERBOARD_ID", success => { });
 					}
 
-					if (temp_cast == 10)
+					if (overs == 10)
 					{
 						PlayerPrefs.SetInt("SuperOver10", Points_in_game);
 						PlayerPrefs.Save();
