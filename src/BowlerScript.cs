@@ -280,8 +280,7 @@ public class BowlerScript : MonoBehaviour {
 
             if (levelNum == 3 && matchNum == 3)
             {
-                int ch = UnityEngine.Random.Range(1, 3);
-                bowlerRandom = ch;
+                bowlerRandom = UnityEngine.Random.Range(1, 3);
             }
             else if (levelNum == 1 && matchNum == 5 || 
                 (levelNum == 3 && matchNum == 4) || 
@@ -291,8 +290,7 @@ public class BowlerScript : MonoBehaviour {
             }
             else if (levelNum == 3 && matchNum == 8)
             {
-                int b8 = UnityEngine.Random.Range(3, 5);
-                bowlerRandom = b8;           // spin
+                bowlerRandom = UnityEngine.Random.Range(3, 5);           // spin
             }
             else if (levelNum == 4 && matchNum == 4)
             {
@@ -300,8 +298,7 @@ public class BowlerScript : MonoBehaviour {
             }
             else if (levelNum == 5 && matchNum == 9)
             {
-                int b = UnityEngine.Random.Range(1, 3);
-                bowlerRandom = b;
+                bowlerRandom = UnityEngine.Random.Range(1, 3);
             }
            
         }
@@ -383,8 +380,7 @@ public class BowlerScript : MonoBehaviour {
     {
         for (int i = 0; i < Fielders.Length; i++)
         {
-            float ran = UnityEngine.Random.Range(0f, 0.5f);
-            yield return new WaitForSeconds(ran);
+            yield return new WaitForSeconds(UnityEngine.Random.Range(0f, 0.5f));
             Fielders[i].SetInteger("FielderAction", 100);
             yield return new WaitForSeconds(0f);
             Fielders[i].SetInteger("FielderAction", 0);

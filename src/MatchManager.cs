@@ -2565,8 +2565,7 @@ public class MatchManager : MonoBehaviour
 		{
 			if(PlayerPrefs.HasKey("profileHighestScore"))
 			{
-				int temp = PlayerPrefs.GetInt("profileHighestScore");
-				if (yourScore > temp)
+				if (yourScore > PlayerPrefs.GetInt("profileHighestScore"))
 				{
 					CareerScript.profileHighestScore = yourScore;
 					Social.ReportScore(CareerScript.profileHighestScore, "ALL_TIME_LEADERBOARD_ID", success =>{ });
@@ -2583,8 +2582,7 @@ public class MatchManager : MonoBehaviour
 		{
 			if (PlayerPrefs.HasKey("profileHighestScore"))
 			{
-				int temp = PlayerPrefs.GetInt("profileHighestScore");
-				if (yourScore > temp)
+				if (yourScore > PlayerPrefs.GetInt("profileHighestScore"))
 				{
 					CareerScript.profileHighestScore = yourScore;
 
