@@ -47,13 +47,13 @@ public class Challange_data_load : MonoBehaviour {
 								case 4 :length=18;break;
 								case 5 :length=6;break;
 							}
-							string []temp=new string[length];
+							string []descriptions=new string[length];
 							for(int j=0;j<length;j++)
 							{
 									Hashtable data = parsed_data[j] as Hashtable;
-									temp[j]= data["Notification"].ToString();
+									descriptions[j]= data["Notification"].ToString();
 							}
-							PlayerPrefsX.SetStringArray("level_"+(i+1)+"_description",temp);	
+							PlayerPrefsX.SetStringArray("level_"+(i+1)+"_description",descriptions);	
 						}
 						GameConstants.normalDescriptionLoaded=true;
 				}
@@ -74,20 +74,20 @@ public class Challange_data_load : MonoBehaviour {
 						for(int i=0;i<5;i++)
 						{
 							ArrayList parsed_data = reqData[levels[i]] as ArrayList;
-							string []temp=new string[10];
-							string []temp1=new string[10];
-							string []temp2=new string[10];
+							string []descriptions=new string[10];
+							string []opponents=new string[10];
+							string []rewards=new string[10];
 							for(int j=0;j<10;j++)
 							{
 									Hashtable data = parsed_data[j] as Hashtable;
-									temp[j]= data["Notification"].ToString();
-									temp1[j]= data["Opponent"].ToString();
-									temp2[j]= data["Reward"].ToString();	
+									descriptions[j]= data["Notification"].ToString();
+									opponents[j]= data["Opponent"].ToString();
+									rewards[j]= data["Reward"].ToString();	
 							}
 							
-							PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Description",temp);
-							PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Opponent",temp1);	
-							PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Reward",temp2);	
+							PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Description",descriptions);
+							PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Opponent",opponents);	
+							PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Reward",rewards);	
 						}
 						GameConstants.challengeDescriptionLoaded=true;
 				}
@@ -126,13 +126,13 @@ public class Challange_data_load : MonoBehaviour {
 									case 4 :length=18;break;
 									case 5 :length=6;break;
 								}
-								string []temp=new string[length];
+								string []descriptions=new string[length];
 								for(int j=0;j<length;j++)
 								{
 										Hashtable data = parsed_data[j] as Hashtable;
-										temp[j]= data["Notification"].ToString();
+										descriptions[j]= data["Notification"].ToString();
 								}
-								PlayerPrefsX.SetStringArray("level_"+(i+1)+"_description",temp);	
+								PlayerPrefsX.SetStringArray("level_"+(i+1)+"_description",descriptions);	
 							}
 						GameConstants.normalDescriptionLoaded=true;
 					}
@@ -166,20 +166,20 @@ public class Challange_data_load : MonoBehaviour {
 							{
 								ArrayList parsed_data = onlineData[levels[i]] as ArrayList;
 	
-								string []temp=new string[10];
-								string []temp1=new string[10];
-								string []temp2=new string[10];
+								string []descriptions=new string[10];
+								string []opponents=new string[10];
+								string []rewards=new string[10];
 								for(int j=0;j<10;j++)
 								{
 										Hashtable data = parsed_data[j] as Hashtable;
-										temp[j]= data["Notification"].ToString();
-										temp1[j]= data["Opponent"].ToString();
-										temp2[j]= data["Reward"].ToString();	
+										descriptions[j]= data["Notification"].ToString();
+										opponents[j]= data["Opponent"].ToString();
+										rewards[j]= data["Reward"].ToString();	
 								}
 								
-								PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Description",temp);
-								PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Opponent",temp1);	
-								PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Reward",temp2);	
+								PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Description",descriptions);
+								PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Opponent",opponents);	
+								PlayerPrefsX.SetStringArray("ChallengeLevel"+(i+1)+"Reward",rewards);	
 							}
 						GameConstants.challengeDescriptionLoaded=true;
 					}

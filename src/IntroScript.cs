@@ -131,8 +131,7 @@ public class IntroScript : MonoBehaviour
 				int i_temp = GameConstants.InterstitFreq;
 
 				if (results["interstitial_timer"] != null) {
-					bool isInt_temp = int.TryParse (results["interstitial_timer"].ToString ().Trim (), out i_temp);
-					if (isInt_temp) {
+					if (int.TryParse (results["interstitial_timer"].ToString ().Trim (), out i_temp)) {
 						GameConstants.InterstitFreq = i_temp;
 					}
 				}

@@ -365,8 +365,7 @@ public class StoreScript : MonoBehaviour {
 	/* Varaibles to declare from which screen the user came in the Store. */
 	public void SetCurrentPreviousScreen(int current) {
 
-        int prev = (int)GameConstants.currentScreen;
-		GameConstants.currentAndPreviousScreen((ScreensEnum)current, (ScreensEnum)prev);
+		GameConstants.currentAndPreviousScreen((ScreensEnum)current, GameConstants.currentScreen);
 		Debug.Log(GameConstants.currentScreen);
 		Debug.Log(GameConstants.previousScreen);
 	}
