@@ -1,4 +1,4 @@
-// What the match scene's animation clips and colliders do (DESIGN.md), and nothing else: a bowled ball is in
+// What the match scene's animation clips and colliders do, and nothing else: a bowled ball is in
 // flight for a fixed time, sending the bowler's clip its timing events (1 early, 2 right, 3 late); a shot played
 // meanwhile reaches the bat (CollisionScript gets the ball's collider), a ball not hit reaches the stumps
 // (BallStumpCollision gets it). In Super Scorer a ball hit and not caught flies on to the board on the side of the

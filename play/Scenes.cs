@@ -1,5 +1,5 @@
 // The scenes, built as GameObjects named as the code finds them; the host fills the remaining scene fields
-// (DESIGN.md). Arrays, strings and numbers that a scene sets are set here.
+// (Host.FillFields). Arrays, strings and numbers that a scene sets are set here.
 using System;
 using System.Linq;
 using System.Reflection;

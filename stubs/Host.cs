@@ -211,7 +211,7 @@ namespace UnityStandIn
 			}
 		}
 
-		/// Fills the scene fields still null, as the scene file would: see DESIGN.md.
+		/// Fills the scene fields still null, as the scene file would.
 		static void FillFields(MonoBehaviour b)
 		{
 			for (Type t = b.GetType(); t != null && t.Assembly != typeof(Host).Assembly; t = t.BaseType)
