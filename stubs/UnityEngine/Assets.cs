@@ -165,7 +165,7 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Component
 	{
-		public Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
+		public Color color { get; set; } = Color.white;
 		public Sprite sprite { get; set; }
 	}
 

@@ -77,10 +77,6 @@ namespace UnityEngine
 		internal bool shownByGame;
 		bool active = true;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -226,11 +222,6 @@ namespace UnityEngine
 			return owner.GetComponentInChildren<T>();
 		}
 
-		public T GetComponentInParent<T>()
-		{
-			return owner.GetComponentInParent<T>();
-		}
-
 		public void SendMessage(string methodName)
 		{
 			owner.SendMessage(methodName);
@@ -286,11 +277,6 @@ namespace UnityEngine
 		public void StopCoroutine(string methodName)
 		{
 			Host.StopCoroutines(this, methodName);
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			Host.StopCoroutines(this, routine);
 		}
 
 		public void StopAllCoroutines()

@@ -19,14 +19,6 @@ namespace UnityEngine.Events
 		{
 			listeners.Remove(call);
 		}
-
-		public void Invoke()
-		{
-			foreach (UnityAction call in listeners.ToArray())
-			{
-				call();
-			}
-		}
 	}
 }
 
@@ -34,7 +26,7 @@ namespace UnityEngine.UI
 {
 	public class Graphic : MonoBehaviour
 	{
-		public Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
+		public Color color { get; set; } = Color.white;
 	}
 
 	public class Text : Graphic

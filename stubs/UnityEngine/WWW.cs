@@ -18,11 +18,6 @@ namespace UnityEngine
 		{
 			fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
 		}
-
-		public void AddField(string fieldName, int value)
-		{
-			AddField(fieldName, value.ToString());
-		}
 	}
 
 	public sealed class WWW : YieldInstruction
@@ -44,11 +39,6 @@ namespace UnityEngine
 		}
 
 		public string url { get; private set; }
-
-		public bool isDone
-		{
-			get { return request.IsCompleted; }
-		}
 
 		public string error
 		{
