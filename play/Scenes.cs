@@ -177,9 +177,9 @@ public static class Scenes
 		{
 			t.opponentscoreText = target;
 			t.flags = Array.ConvertAll(new[] { "Afghanistan", "Australia", "Bangladesh", "England", "India", "Ireland", "New Zealand",
-				"Pakistan", "South Africa", "Scotland", "Sri Lanka", "U.A.E", "West Indies", "Zimbabwe" }, Flag);
-			t.teamFlag = Array.ConvertAll(franchises, Flag);
-			Set(t, "_Flags", Array.ConvertAll(t is Tournament2Script ? countries.Take(8).ToArray() : countries, Flag));
+				"Pakistan", "South Africa", "Scotland", "Sri Lanka", "U.A.E", "West Indies", "Zimbabwe" }, BlankSprite);
+			t.teamFlag = Array.ConvertAll(franchises, BlankSprite);
+			Set(t, "_Flags", Array.ConvertAll(t is Tournament2Script ? countries.Take(8).ToArray() : countries, BlankSprite));
 			Set(t, "playBtnObject", visibility.matchPlayBtn);
 			Set(t, "managePanelFlagImage", flag);
 		}
@@ -190,7 +190,7 @@ public static class Scenes
 		t1.opponentSelectionLabel = Label(grid, "opponentSelectionLabel", "Select 2 opponents").gameObject;
 		t1.opponentSelectionLabel.SetActive(false);
 		t1.reselectPopup = Label(grid, "reselectPopup", "2 opponents are already selected. Reselect?").gameObject;
-		GameObject panel = PreMatchPanel(t1, preMatch, "Tournament1", "LEAGUE MATCH");
+		PreMatchPanel(t1, preMatch, "Tournament1", "LEAGUE MATCH");
 		Place(t1, t1.mainObjectPanel, true, "Tournament1PlayerText", "playerTeamImage", "Tournament1OpponentTeamText", "OpponentTeamImage");
 		t1.Tournament1PlayerTeamText = t1.Tournament1PlayerText;
 		PointsTable(t1.mainObjectPanel, "row", 3, out t1.Tournament1PointsTeamsObjects, out t1.Tournament1PointsPlayedObjects, out t1.Tournament1PointsPointsObjects);
@@ -201,7 +201,7 @@ public static class Scenes
 		Tournament2Script t2 = tour.GetComponent<Tournament2Script>();
 		t2.Team_selection_continue = Label(TeamGrid(t2, teams, "Tournament2", countries.Take(8).ToArray()), "Team_selection_continue", "CONTINUE").gameObject;
 		t2.Team_selection_continue.SetActive(false);
-		panel = PreMatchPanel(t2, preMatch, "Tournament2", "QUALIFIER ROUND 1");
+		PreMatchPanel(t2, preMatch, "Tournament2", "QUALIFIER ROUND 1");
 		Place(t2, t2.mainObjectPanel, true, "Tournament2PlayerText", "playerTeamImage", "Tournament2OpponentTeamText", "OpponentTeamImage");
 		t2.Tournament2PlayerTeamText = t2.Tournament2PlayerText;
 		Place(t2, t2.mainObjectPanel, true, "pointsTally1");
@@ -212,7 +212,7 @@ public static class Scenes
 		Tournament3Script t3 = tour.GetComponent<Tournament3Script>();
 		t3.Team_selection_continue = Label(TeamGrid(t3, teams, "Tournament3", countries), "Team_selection_continue", "CONTINUE").gameObject;
 		t3.Team_selection_continue.SetActive(false);
-		panel = PreMatchPanel(t3, preMatch, "Tournament3", "GROUP STAGE");
+		GameObject panel = PreMatchPanel(t3, preMatch, "Tournament3", "GROUP STAGE");
 		Place(t3, t3.mainObjectPanel, true, "Tournament3PlayerText", "flagImage", "playerTeamImage", "Tournament3OpponentTeamText", "OpponentTeamImage", "pointsTally1");
 		t3.Tournament3PlayerTeamText = t3.Tournament3PlayerText;
 		t3.Group_A_text = Label(t3.mainObjectPanel, "Group_A_text", "GROUP A").gameObject;
@@ -370,7 +370,7 @@ public static class Scenes
 		{
 			FieldInfo f = script.GetType().GetField(field);
 			GameObject g = Child(parent, field, active);
-			f.SetValue(script, f.FieldType == typeof(GameObject) ? g : (object)g.AddComponent(f.FieldType));
+			f.SetValue(script, f.FieldType == typeof(GameObject) ? g : g.AddComponent(f.FieldType));
 		}
 	}
 
@@ -386,7 +386,7 @@ public static class Scenes
 	}
 
 	/// Missing art: a blank sprite named after what it shows.
-	static Sprite Flag(string name)
+	static Sprite BlankSprite(string name)
 	{
 		return new Sprite { name = name };
 	}
@@ -472,7 +472,7 @@ public static class Scenes
 		boards.left_board_img = script.left_board.GetComponent<Image>();
 		boards.center_board_img = script.center_board.GetComponent<Image>();
 		boards.right_board_img = script.right_board.GetComponent<Image>();
-		boards.pointSprites = new[] { Flag("points5"), Flag("points10"), Flag("points15") };
+		boards.pointSprites = new[] { BlankSprite("points5"), BlankSprite("points10"), BlankSprite("points15") };
 		Board_points hitBall = Object("hitBall", typeof(Collider), typeof(Board_points)).GetComponent<Board_points>();
 		hitBall.screen_board_points = Child(hitBall.gameObject, "screen_board_points", false);
 		Place(hitBall, hitBall.screen_board_points, true, "On_screen_board_points", "On_screen_board_points_shadow");

@@ -7,8 +7,6 @@ namespace Game.Tests
 {
 	public class MatchTests
 	{
-		const string India = "{\"CountrySelected\":\"India\"}";
-
 		/// A Power Cup match as India, from the pre-match screen's play button.
 		static readonly string[] ToMatch = TournamentTests.Then(TournamentTests.Start("Tournament2", 0), "call MenuVisibilityScript.LoadMatchScreen", "wait 1");
 
@@ -35,7 +33,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheMatchStartsWithTheTargetAndACountdownAndBowlsOverByOver()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			string output = MenuTests.Menu(player, TournamentTests.Then(TournamentTests.Start("Tournament2", 0), "show",
 				"call MenuVisibilityScript.LoadMatchScreen", "wait 0.1", "show", "wait 3.2", "show", "wait 40", "show"));
 			var screens = Player.Screens(output);
@@ -52,7 +50,7 @@ namespace Game.Tests
 		[Fact]
 		public void ShotsScoreRunsUntilTheTargetIsPassedAndTheTournamentGoesOn()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":1000}", India);
+			Player player = new Player().Saved("{\"totalUserCoins\":1000}", MenuTests.India);
 			string output = Play(player, new[] { "call MatchScript.HitStraightShot", "wait 3", "show" }.Concat(Bat(20)).Concat(new[] { "show" })
 				.Concat(Bat(200)).Concat(new[] { "show", "call MenuVisibilityScript.loadMenuScreen", "call TournamentScript.nextOpponent", "show" }));
 			var screens = Player.Screens(output);
@@ -76,10 +74,9 @@ namespace Game.Tests
 		[Fact]
 		public void TenWicketsOfferARevive_SkippedTheMatchIsLost()
 		{
-			Player player = new Player().Saved("{}", India);
-			using (Player.Session match = player.Start())
+			Player player = new Player().Saved("{}", MenuTests.India);
+			using (Player.Session match = TournamentTests.Started(player, "Tournament2", 0, "call MenuVisibilityScript.LoadMatchScreen", "wait 1"))
 			{
-				match.Show(new[] { "call IntroScript.StartGame", "wait 1" }.Concat(ToMatch).ToArray());
 				string screen = match.Until("revivePanel", "wait 1");
 				Assert.Contains("revivePanel: Watch a video to revive your last wicket?", screen);
 				Assert.Contains("wicketText: 10", screen);
@@ -101,7 +98,7 @@ namespace Game.Tests
 		[Fact]
 		public void PauseResumeBackKeyForfeitReplayAndMore()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			string output = Play(player, new[] { "call MatchManager.PauseGame", "wait 2", "show", "call MatchManager.ResumeGame", "show",
 				"call MatchManager.More", "call MatchManager.Replay", "wait 0.2", "show", "key Escape", "show", "key Escape", "show", "key Escape", "wait 0.2", "show" });
 			var screens = Player.Screens(output);
@@ -120,18 +117,18 @@ namespace Game.Tests
 		[Fact]
 		public void APowershotIsSpentAndNoneLeftOpensTheStore()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			var screens = Player.Screens(Play(player, new[] { "wait 2.6", "call MatchScript.PowerShot", "show" }.Concat(Bat(3)).Concat(new[] { "show" })));
 			Assert.Contains("sptPowerShotActive", screens[0]);
 			Assert.Contains("currentRunText: 6\n", screens[1]);
 			Assert.Equal(14, player.Int("PowerShotbalance"));
 
-			player = new Player().Saved("{\"First Time Play\":1,\"PowerShotbalance\":0}", India);
+			player = new Player().Saved("{\"First Time Play\":1,\"PowerShotbalance\":0}", MenuTests.India);
 			string screen = Player.Screens(Play(player, new[] { "wait 2.6", "call MatchScript.PowerShot", "wait 1", "show" }))[0];
 			Assert.Contains("storePanel", screen);
 			Assert.Contains("pausePanel", screen);
 
-			player = new Player().Saved("{\"First Time Play\":1,\"PowerShotbalance\":1}", India);
+			player = new Player().Saved("{\"First Time Play\":1,\"PowerShotbalance\":1}", MenuTests.India);
 			screen = Player.Screens(Play(player, new[] { "wait 2.6", "call MatchScript.PowerShot", "call MatchScript.PowerShot", "wait 1", "show" }))[0];
 			Assert.DoesNotContain("pausePanel", screen);
 			Assert.DoesNotContain("sptPowerShotActive", screen);
@@ -141,7 +138,7 @@ namespace Game.Tests
 		[Fact]
 		public void ABowlingCoachFromTheShopAndTheBookieLowerTheTargetByTheBookiesShare()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":2000}", India);
+			Player player = new Player().Saved("{\"totalUserCoins\":2000}", MenuTests.India);
 			var screens = Player.Screens(MenuTests.Menu(player, TournamentTests.Then(TournamentTests.Start("Tournament2", 0), "show",
 				"call MenuScreenScript.loadShop TrainerScreenBowling", "wait 1", "call StoreScript.buyTrainers Bowling", "call StoreVisibilityScript.DestroyShop",
 				"wait 1", "call MenuScreenScript.activateBookie", "call MenuVisibilityScript.LoadMatchScreen", "wait 1", "show")));
@@ -152,7 +149,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheBackKeyPausesTheMatchAndAForfeitLeavesTheMenuOnGameTime()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			string output = Play(player, new[] { "wait 1", "key Escape", "wait 20", "show", "key Escape", "key Escape", "wait 1",
 				"call MenuScreenScript.loadShop PowerShotsScreen", "wait 1", "show" });
 			var screens = Player.Screens(output);
@@ -189,7 +186,7 @@ namespace Game.Tests
 		[Fact]
 		public void ADefensiveShotIsNeverCaughtWhileAWeakBatsmansRiskyShotOftenIs()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			var defend = Enumerable.Repeat("call BatsmanSkills.DefensiveShot 1", 30);
 			var attack = Enumerable.Repeat("call BatsmanSkills.DownTheWicket 1", 10);
 			var screens = Player.Screens(Play(player, defend.Concat(new[] { "wait 3", "show" }).Concat(attack).Concat(new[] { "wait 3", "show" })));

@@ -4,7 +4,8 @@ namespace Game.Tests
 {
 	public class MenuTests
 	{
-		const string India = "{\"CountrySelected\":\"India\"}";
+		/// India's side chosen, as saved after the first launch.
+		internal const string India = "{\"CountrySelected\":\"India\"}";
 
 		/// Launches, opens the menu and runs the commands there.
 		internal static string Menu(Player player, params string[] commands)

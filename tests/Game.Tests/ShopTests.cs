@@ -12,8 +12,6 @@ namespace Game.Tests
 {
 	public class ShopTests
 	{
-		const string India = "{\"CountrySelected\":\"India\"}";
-
 		static string Shop(Player player, params string[] commands)
 		{
 			return MenuTests.Menu(player, new[] { "call MenuScreenScript.loadShop PowerShotsScreen", "wait 1" }.Concat(commands).ToArray());
@@ -22,7 +20,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheShopOpensOnItsTabShowsThePricesSwitchesTabsAndCloses()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			var screens = Player.Screens(Shop(player, "show", "call StoreVisibilityScript.showCoinScreen", "show", "call StoreVisibilityScript.showTrainerScreen", "show",
 				"call StoreVisibilityScript.DestroyShop", "wait 0.1", "show", "call MenuScreenScript.loadShop TrainerScreenBowling", "wait 1", "show",
 				"key Escape", "key Escape", "wait 0.1", "show"));
@@ -41,7 +39,7 @@ namespace Game.Tests
 		[Fact]
 		public void PurchasesAreNotPaidHereAndOfflineTheStoreSaysSo()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":1000,\"PowerShotbalance\":5,\"First Time Play\":1}", India);
+			Player player = new Player().Saved("{\"totalUserCoins\":1000,\"PowerShotbalance\":5,\"First Time Play\":1}", MenuTests.India);
 			string output = Shop(player, "call StoreScript.buyCoins 10000", "call StoreScript.buyPowerShots 25", "wait 1", "call StoreScript.buyTrainers Bowling", "wait 1");
 
 			Assert.Contains("billing: purchase com.ralnovan.wccc.10000coins not paid", output);
@@ -49,7 +47,7 @@ namespace Game.Tests
 			Assert.Equal(600, player.Int("totalUserCoins"));
 			Assert.Equal(5, player.Int("PowerShotbalance"));
 
-			player = new Player().Saved("{\"totalUserCoins\":1000}", India);
+			player = new Player().Saved("{\"totalUserCoins\":1000}", MenuTests.India);
 			player.Settings["OFFLINE"] = "1";
 			output = Shop(player, "call StoreScript.buyCoins 30000", "call StoreScript.buyTrainers Batting", "wait 1");
 			Assert.Equal(2, output.Split("toast: Internet not available").Length - 1);
@@ -60,7 +58,7 @@ namespace Game.Tests
 		[Fact]
 		public void ShortOfCoinsTheUnlockAndTheCoachOpenTheCoinTab()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":100}", India);
+			Player player = new Player().Saved("{\"totalUserCoins\":100}", MenuTests.India);
 			var screens = Player.Screens(MenuTests.Menu(player, "call TournamentUnlockScript.showPopUp 2", "call TournamentUnlockScript.yesBtnHandler", "wait 1", "show",
 				"call StoreVisibilityScript.showTrainerScreen", "call TrainerPopUpScript.showPopUp Batting", "show"));
 
@@ -73,7 +71,7 @@ namespace Game.Tests
 		[Fact]
 		public void RewardedVideosGiveTheFreeCoinsWithTheirTimerAndThePowershots()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":50,\"PowerShotbalance\":5,\"First Time Play\":1}", India);
+			Player player = new Player().Saved("{\"totalUserCoins\":50,\"PowerShotbalance\":5,\"First Time Play\":1}", MenuTests.India);
 			var screens = Player.Screens(Shop(player, "call StoreVisibilityScript.showCoinScreen", "call StoreScript.ShowAds_store", "wait 0.5", "show",
 				"call StoreVisibilityScript.showPowerShotScreen", "call CollectDailyPowershots.TakePowershot", "wait 0.5", "show"));
 
@@ -87,7 +85,7 @@ namespace Game.Tests
 			// A video watched at minute 59 of the hour before: the timer shows what is left of its four hours, in minutes under 60
 			DateTime now = DateTime.Now, start = now.AddMinutes(-now.Minute - 1);
 			player = new Player().Saved("{\"VideoTimer\":1,\"CurrentHour\":" + start.Hour + ",\"CurrentMinute\":59,\"CurrentDay\":" + now.Day + ",\"CurrentMonth\":" + now.Month
-				+ ",\"CurrentYear\":" + now.Year + "}", India);
+				+ ",\"CurrentYear\":" + now.Year + "}", MenuTests.India);
 			Match left = Regex.Match(Player.Screens(Shop(player, "call StoreVisibilityScript.showCoinScreen", "show"))[0], "hour: 0(\\d) : \nminute: ([0-5]\\d) : ");
 			Assert.True(left.Success);
 			Assert.InRange(int.Parse(left.Groups[1].Value) * 60 + int.Parse(left.Groups[2].Value) + (DateTime.Now - start).TotalMinutes, 238, 241);
@@ -96,7 +94,7 @@ namespace Game.Tests
 		[Fact]
 		public void AfterALostMatchTheShopShowsItsPricesAndTheFreeCoinsTimer()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			using (Player.Session session = TournamentTests.Started(player, "Tournament2", 0))
 			{
 				TournamentTests.LoseAMatch(session);
@@ -110,7 +108,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheMatchOpensTheStoreFromItsPauseScreenAndTheShopOnItsOwn()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			var screens = Player.Screens(MenuTests.Menu(player, TournamentTests.Then(TournamentTests.Start("Tournament2", 0),
 				"call MenuVisibilityScript.LoadMatchScreen", "wait 1", "call MatchManager.PauseGame", "call StoreScript.OpenStore_PauseScreen", "wait 0.1", "show",
 				"call StoreScript.CloseStore", "wait 0.1", "show", "call MatchManager.ShopScreen", "wait 1", "show", "call StoreVisibilityScript.DestroyShop", "wait 0.5", "show")));

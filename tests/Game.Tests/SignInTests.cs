@@ -43,7 +43,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheMatchsScoresAndAchievementsAreShownOnTheirScreens()
 		{
-			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\"}");
+			Player player = new Player().Saved("{}", MenuTests.India);
 			string output = MenuTests.Menu(player, TournamentTests.Then(TournamentTests.Start("Tournament2", 0), "call MenuVisibilityScript.LoadMatchScreen", "wait 1")
 				.Concat(Enumerable.Repeat("call MatchScript.HitStraightShot\nwait 0.3", 700))
 				.Concat(new[] { "call SettingsScript.showLeaderboard", "call GooglePlusScript.googleSignOut", "call GooglePlusScript.ShowAchievements" }).ToArray());

@@ -27,7 +27,7 @@ namespace Game.Tests
 		[Fact]
 		public void HitsScoreRunsAndBoardPointsWicketsCostPointsAndThePauseTogglesTheSound()
 		{
-			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\"}");
+			Player player = new Player().Saved("{}", MenuTests.India);
 			using (Player.Session session = player.Start())
 			{
 				session.Show(Choose.Concat(new[] { "call SuperScorer_team_selection.PlaySuperScorer", "wait 1" }).ToArray());
@@ -48,7 +48,7 @@ namespace Game.Tests
 		[Fact]
 		public void AnInningsWithAWideEndsOnlyWithItsOversAndItsReplayBatsForTheSameCountry()
 		{
-			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\"}");
+			Player player = new Player().Saved("{}", MenuTests.India);
 			player.Settings["RANDOM_SEED"] = "2";
 			string output = player.Run(Choose.Concat(new[] { "call SuperScorer_team_selection.SelectBowler 0", "call SuperScorer_team_selection.PlaySuperScorer",
 				"wait 150", "show", "key Escape", "wait 1", "show" }).ToArray());
@@ -64,7 +64,7 @@ namespace Game.Tests
 		[Fact]
 		public void AfterTheChosenOversTheFinalScreenKeepsTheHighScoreAndPlaysAgainOrGoesHome()
 		{
-			Player player = new Player().Saved("{\"PowerShotbalance\":15,\"First Time Play\":1}", "{\"CountrySelected\":\"India\"}");
+			Player player = new Player().Saved("{\"PowerShotbalance\":15,\"First Time Play\":1}", MenuTests.India);
 			using (Player.Session session = player.Start())
 			{
 				session.Show(Choose.Concat(new[] { "call SuperScorer_team_selection.PlaySuperScorer", "wait 1" }).ToArray());

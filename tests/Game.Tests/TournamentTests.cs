@@ -6,8 +6,6 @@ namespace Game.Tests
 {
 	public class TournamentTests
 	{
-		const string India = "{\"CountrySelected\":\"India\"}";
-
 		/// Chooses the tournament and the team (the grid's n-th), as the card and the team buttons do.
 		internal static string[] Start(string tournament, int team)
 		{
@@ -25,7 +23,7 @@ namespace Game.Tests
 		[Fact]
 		public void TriSeriesTeamAndTwoOpponentsStartTheTournament()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			var screens = Player.Screens(MenuTests.Menu(player, "call MenuScreenScript.tournamentSelected Tournament1",
 				"call MenuVisibilityScript.modeSelectionVisibility PlayerSelectionScreen", "call Tournament1Script.playerTeam 4", "show",
 				"call Tournament1Script.playerTeam 1", "call Tournament1Script.playerTeam 6", "call Tournament1Script.playerTeam 7", "show",
@@ -50,7 +48,7 @@ namespace Game.Tests
 		[Fact]
 		public void TooFewOpponentPicksAreCompletedAtRandom()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			MenuTests.Menu(player, Then(Start("Tournament1", 0), "call TournamentScript.continueClicked"));
 
 			string[] opponents = System.Text.Json.JsonSerializer.Deserialize<string[]>(player.String("Current Tournament Teams"));
@@ -68,7 +66,7 @@ namespace Game.Tests
 			};
 			foreach (string[] e in expected)
 			{
-				Player player = new Player().Saved("{}", India);
+				Player player = new Player().Saved("{}", MenuTests.India);
 				string screen = Player.Screens(MenuTests.Menu(player, Then(Start(e[0], 1), "show")))[0];
 
 				foreach (string line in e.Skip(1))
@@ -84,7 +82,7 @@ namespace Game.Tests
 		[Fact]
 		public void CoachesAndBookieAreHiredOnceAndLowerTheTarget()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":2000}", India);
+			Player player = new Player().Saved("{\"totalUserCoins\":2000}", MenuTests.India);
 			string output = MenuTests.Menu(player, Then(Start("Tournament2", 0), "show",
 				"call MenuVisibilityScript.modeSelectionVisibility BookieScreen", "call Tournament2Script.showPlayerTeamScreen",
 				"call TrainerPopUpScript.showPopUp BookieMain", "show", "call TrainerPopUpScript.YesBtnHandler",
@@ -103,7 +101,7 @@ namespace Game.Tests
 			Assert.DoesNotContain("trainerScreen", screens[4]);
 			Assert.Equal(1200, player.Int("totalUserCoins"));
 
-			player = new Player().Saved("{\"totalUserCoins\":1500}", India);
+			player = new Player().Saved("{\"totalUserCoins\":1500}", MenuTests.India);
 			screens = Player.Screens(MenuTests.Menu(player, Then(Start("Tournament2", 0), "show", "call MenuScreenScript.activateBookie", "show")));
 			target = int.Parse(Regex.Match(screens[0], "Target Score : (\\d+)").Groups[1].Value);
 			Assert.Contains("targetText: Target Score : " + (target - (int)System.Math.Ceiling(0.3 * target)) + " runs", screens[1]);
@@ -148,7 +146,7 @@ namespace Game.Tests
 		[Fact]
 		public void TournamentInProgressIsDiscardedOrContinuedAfterARelaunch()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			string first;
 			using (Player.Session session = Started(player, "Tournament3", 3))
 			{
@@ -177,7 +175,7 @@ namespace Game.Tests
 		[Fact]
 		public void LostMatchesUpdateThePointsTablesAndKnockOutTheLastTeams()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			using (Player.Session session = Started(player, "Tournament2", 0))
 			{
 				LoseAMatch(session);
@@ -186,7 +184,7 @@ namespace Game.Tests
 			Assert.Equal(2, player.Int("Player Points"));
 			Assert.Equal(2, player.Int("matchesPlayed"));
 
-			player = new Player().Saved("{}", India);
+			player = new Player().Saved("{}", MenuTests.India);
 			using (Player.Session session = Started(player, "Tournament1", 0, "call TournamentScript.continueClicked"))
 			{
 				for (int i = 0; i < 3; i++)
@@ -243,7 +241,7 @@ namespace Game.Tests
 		[Fact]
 		public void AResultAfterARelaunchIsCreditedToTheOpponentJustPlayed()
 		{
-			Player player = new Player().Saved("{}", India);
+			Player player = new Player().Saved("{}", MenuTests.India);
 			using (Player.Session session = Started(player, "Tournament1", 0, "call TournamentScript.continueClicked"))
 			{
 				LoseAMatch(session);

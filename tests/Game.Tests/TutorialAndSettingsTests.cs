@@ -27,7 +27,7 @@ namespace Game.Tests
 		[Fact]
 		public void ClearingTheSavedGameWipesIt()
 		{
-			Player player = new Player().Saved("{\"totalUserCoins\":900,\"profileMatchesPlayed\":4}", "{\"CountrySelected\":\"India\"}");
+			Player player = new Player().Saved("{\"totalUserCoins\":900,\"profileMatchesPlayed\":4}", MenuTests.India);
 			MenuTests.Menu(player, "call ClearPlayerPrefs.ClearPrefs");
 
 			Assert.Equal(-1, player.Int("totalUserCoins", -1));
@@ -38,7 +38,7 @@ namespace Game.Tests
 		[Fact]
 		public void APopupsCloseButtonClosesIt()
 		{
-			Player player = new Player().Saved("{}", "{\"CountrySelected\":\"India\"}");
+			Player player = new Player().Saved("{}", MenuTests.India);
 			var screens = Player.Screens(MenuTests.Menu(player, "call MenuVisibilityScript.modeSelectionVisibility IndiaPakLocationSelectionScreen",
 				"call location2.LoadLocation", "show", "call closeButton.DeactivateParentGameobject", "show"));
 
