@@ -108,9 +108,9 @@ public class Challange_data_load : MonoBehaviour {
 				}
 					WWW req = new WWW(url);
 					yield return req;
-					if(req.error==null && MiniJSONModified.jsonDecode(req.text)!=null)
+					if(req.error==null && MiniJSONModified.jsonDecode(req.text) is object decoded)
 					{
-							Hashtable onlineData = (Hashtable)MiniJSONModified.jsonDecode(req.text);
+							Hashtable onlineData = (Hashtable)decoded;
 							
 							for(int i=0;i<6;i++)
 							{
@@ -158,9 +158,9 @@ public class Challange_data_load : MonoBehaviour {
 									
 					WWW req = new WWW(url);
 					yield return req;
-					if(req.error==null && MiniJSONModified.jsonDecode(req.text)!=null)
+					if(req.error==null && MiniJSONModified.jsonDecode(req.text) is object decoded)
 					{
-							Hashtable onlineData = (Hashtable)MiniJSONModified.jsonDecode(req.text);
+							Hashtable onlineData = (Hashtable)decoded;
 							
 							for(int i=0;i<5;i++)
 							{
